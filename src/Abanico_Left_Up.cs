@@ -1,0 +1,166 @@
+using UnityEngine;
+
+public class Abanico_Left_Up : MonoBehaviour
+{
+    private tk2dAnimatedSprite animSprite;
+    private Vector3 initialPos;
+    private bool checkExplosion;
+    public GameObject powerAnimation;
+    public GameObject bonusPoints;
+    private Transform myTransform;
+    private float minForceX;
+    private float maxForceX;
+    private float forceY;
+    private float abanicoLimits;
+    private float powerAnimationPosition;
+
+    // Use this for initialization
+    void Start()
+    {
+        animSprite = GetComponent<tk2dAnimatedSprite>();
+        myTransform = transform;
+        initialPos = myTransform.position;
+
+        if (GameControl.deviceVersion == 0)
+        {
+            minForceX = 1.0f;
+            maxForceX = 3.0f;
+            forceY = 2.0f;
+            abanicoLimits = 0.75f;
+            powerAnimationPosition = 0.075f;
+        }
+        else
+        {
+            if (GameControl.deviceVersion == 1 || GameControl.deviceVersion == 2)
+            {
+                minForceX = 2.0f;
+                maxForceX = 6.0f;
+                forceY = 4.0f;
+                abanicoLimits = 1.5f;
+                powerAnimationPosition = 0.15f;
+
+                if (GameControl.deviceVersion5 == true)
+                {
+                    abanicoLimits = 1.9f;
+                }
+            }
+            else
+            {
+                if (GameControl.deviceVersion == 3)
+                {
+                    minForceX = 4.0f;
+                    maxForceX = 12.0f;
+                    forceY = 8.0f;
+                    abanicoLimits = 3.0f;
+                    powerAnimationPosition = 0.3f;
+                }
+            }
+        }
+
+        Reset();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+        if (Abanico_Left.abanicoLeftUpActive == true)
+        {
+
+            if (Abanico_Left.abanicoLeftUpInitialize == true)
+            {
+                myTransform.Rotate(0.0f, 180.0f, 0.0f);
+                rigidbody.isKinematic = false;
+                rigidbody.velocity = new Vector3(0.0f, 0.0f, 0.0f);
+                collider.enabled = true;
+                animSprite.Play("Abanico_Animation");
+                StagesSounds.enemy3_SoundPlay = true;
+                rigidbody.AddForce(new Vector3(Random.Range(minForceX, maxForceX), -forceY, 0f), ForceMode.Impulse);
+                Abanico_Left.abanicoLeftUpInitialize = false;
+            }
+
+            if (collider.enabled == true && GameControl.gamePaused == false)
+            {
+                myTransform.Rotate(0.0f, 0.0f, -10.0f);
+            }
+
+            if (myTransform.position.y < -abanicoLimits || myTransform.position.y > abanicoLimits)
+            {
+                Reset();
+            }
+
+            if (checkExplosion == true)
+            {
+                if (animSprite.Playing == false)
+                {
+                    Reset();
+                    checkExplosion = false;
+                }
+            }
+
+            if (Abanico_Left.abanicoLeftUpDestroy == true)
+            {
+                Explode();
+                Abanico_Left.abanicoLeftUpDestroy = false;
+            }
+
+        }
+    }
+
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.tag == "Player" && GameControl.velocityResetUtility == 0)
+        {
+
+            if (GameControl.powerUpSuper == true || GameControl.johnAttackActive == true)
+            {
+                if (GameControl.powerUpSuper == true)
+                {
+                    Instantiate(powerAnimation, new Vector3(myTransform.position.x - powerAnimationPosition, myTransform.position.y, powerAnimation.transform.position.z), Quaternion.identity);
+                    Instantiate(bonusPoints, new Vector3(myTransform.position.x, myTransform.position.y, bonusPoints.transform.position.z), Quaternion.identity);
+                }
+                animSprite.Play("Abanico_Explosion");
+                rigidbody.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
+                myTransform.rotation = Quaternion.identity;
+                rigidbody.isKinematic = false;
+                rigidbody.velocity = new Vector3(0.0f, 1.0f, 0.0f);
+                collider.enabled = false;
+                StagesSounds.enemy3_HitPlay = true;
+            }
+            else
+            {
+                Explode();
+            }
+
+            GameControl.HitEnemy3("Left");
+        }
+    }
+
+    void Reset()
+    {
+        animSprite.Stop();
+        myTransform.rotation = Quaternion.identity;
+        myTransform.position = initialPos;
+        rigidbody.isKinematic = true;
+        collider.enabled = false;
+
+        if (GameControl.deviceVersion5 == true)
+        {
+            myTransform.localPosition = new Vector3(Random.Range(-2.0f, -1.4f), myTransform.localPosition.y, myTransform.localPosition.z);
+        }
+
+        Abanico_Left.abanicoLeftUpActive = false;
+        Abanico_Left.abanicoLeftUpDestroy = false;
+
+    }
+
+    void Explode()
+    {
+        checkExplosion = true;
+        animSprite.Play("Abanico_Explosion");
+        rigidbody.isKinematic = false;
+        rigidbody.velocity = new Vector3(rigidbody.velocity.x / 2.0f, 1.0f, 0.0f);
+        collider.enabled = false;
+        StagesSounds.enemy3_HitPlay = true;
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class MouseControl : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	}
+	
+	void OnMouseDown(){
+	}
+}
