@@ -118,7 +118,7 @@ public partial class GameControl : MonoBehaviour {
 	public static void ConsumePurchaseSucceeded(GooglePurchase purchase)
 	{
 		Debug.Log("Consume Purchase Succeeded " + purchase);
-		message = message + "Consume Purchase Succeeded " + purchase;
+		MainCamera.message = MainCamera.message + "Consume Purchase Succeeded " + purchase;
 		if(PlayerPrefs.GetInt("UniquePayingUser") == 0){
 			PlayerPrefs.SetInt("UniquePayingUser",1);
 		}
@@ -181,7 +181,7 @@ public partial class GameControl : MonoBehaviour {
 	public static void ConsumePurchaseFailed(string error)
 	{
 		Debug.Log("Consume Purchase Failed " + error);
-		message = message + "Consume Purchase Failed " + error;
+		MainCamera.message = MainCamera.message + "Consume Purchase Failed " + error;
 		StoreControl.updateInAppButtons = true;
 		GoogleIABManager.consumePurchaseFailedEvent -= ConsumePurchaseFailed;
 	}	
@@ -189,7 +189,7 @@ public partial class GameControl : MonoBehaviour {
 	public static void PurchaseSucceeded(GooglePurchase purchase){
 		
 		Debug.Log("Purchase Succeeded " + purchase);
-		message = message + " Purchase Succeeded " + purchase + " ";
+		MainCamera.message = MainCamera.message + " Purchase Succeeded " + purchase + " ";
 		if(PlayerPrefs.GetInt("UniquePayingUser") == 0){
 			PlayerPrefs.SetInt("UniquePayingUser",1);
 		}
@@ -235,7 +235,7 @@ public partial class GameControl : MonoBehaviour {
 	public static void PurchaseFailed(string error){
 		
 		Debug.Log("Purchase Failed " + error);
-		message = message + " Purchase Failed " + error + " ";
+		MainCamera.message = MainCamera.message + " Purchase Failed " + error + " ";
 		StoreControl.updateInAppButtons = true;
 		GoogleIABManager.purchaseFailedEvent -= PurchaseFailed;
 	}	

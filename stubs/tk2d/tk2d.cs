@@ -1,0 +1,90 @@
+// Stand-in for 2D Toolkit (a renderer: draws nothing). Sprites keep colour, scale and sprite id (one
+// stable id per sprite name); an animated sprite's clip plays for a fixed stand-in length and then
+// stops, since clip lengths are art that is not here; a text mesh keeps its text, and what was last
+// committed (by Commit() or at the end of the frame, as drawn) is what the host shows.
+using System.Collections.Generic;
+using UnityEngine;
+
+[Requires(typeof(MeshRenderer))]
+public class tk2dBaseSprite : MonoBehaviour
+{
+	static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
+
+	public Color color { get; set; } = Color.white;
+	public Vector3 scale { get; set; } = new Vector3(1, 1, 1);
+	public int spriteId { get; set; }
+
+	public int GetSpriteIdByName(string name)
+	{
+		int id;
+		if (!ids.TryGetValue(name, out id)) ids[name] = id = ids.Count + 1;
+		return id;
+	}
+}
+
+public class tk2dSprite : tk2dBaseSprite { }
+
+public class tk2dAnimatedSprite : tk2dSprite, IAnimated
+{
+	/// <summary>How long every clip plays here (host setting): the clips' real lengths are art.</summary>
+	public static float ClipLength = 1f;
+
+	float left;
+
+	public string CurrentClip { get; private set; }
+	public bool Playing { get; private set; }
+
+	public void Play(string name)
+	{
+		CurrentClip = name;
+		Playing = true;
+		left = ClipLength;
+	}
+
+	public void PlayFromFrame(int frame) { Play(CurrentClip); }
+
+	public void Stop() { Playing = false; }
+
+	void IAnimated.Animate(float deltaTime)
+	{
+		if (!Playing) return;
+		left -= deltaTime;
+		if (left <= 0) Playing = false;
+	}
+
+	void IAnimated.Render() { }
+}
+
+public class tk2dSpriteAnimator : MonoBehaviour
+{
+	public string CurrentClip { get; private set; }
+
+	public void Play(string name) { CurrentClip = name; }
+}
+
+public class tk2dFontData : Object { }
+
+public class tk2dFont : MonoBehaviour
+{
+	public tk2dFontData data = new tk2dFontData();
+}
+
+[Requires(typeof(MeshRenderer))]
+public class tk2dTextMesh : MonoBehaviour, IAnimated
+{
+	public string text { get; set; } = "";
+	public Vector3 scale { get; set; } = new Vector3(1, 1, 1);
+	public Color color { get; set; } = Color.white;
+	public tk2dFontData font { get; set; }
+	public float Spacing { get; set; }
+	public float LineSpacing { get; set; }
+
+	/// <summary>The text as last committed: what the screen shows.</summary>
+	public string Shown { get; private set; } = "";
+
+	public void Commit() { Shown = text; }
+
+	void IAnimated.Animate(float deltaTime) { }
+
+	void IAnimated.Render() { Commit(); }
+}
