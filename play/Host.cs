@@ -113,15 +113,18 @@ public sealed class Host
 		Engine.Step();
 	}
 
-	/// <summary>The scene's name and the texts now shown (visible text meshes), one a line with its object's path.</summary>
+	/// <summary>The scene's name and the texts now shown (text meshes drawn inside the camera's view), one a line with its object's path.</summary>
 	public void Show()
 	{
 		output.WriteLine("scene: " + Engine.SceneName);
+		Camera camera = Camera.main;
 		foreach (GameObject o in Engine.SceneObjects())
 		{
 			tk2dTextMesh text = Engine.ComponentOf<tk2dTextMesh>(o);
 			Renderer renderer = Engine.ComponentOf<Renderer>(o);
 			if (text == null || renderer == null || !renderer.enabled || text.Shown.Trim().Length == 0) continue;
+			Vector3 p = camera == null ? Vector3.zero : camera.WorldToScreenPoint(o.transform.position);
+			if (camera != null && (p.x < 0 || p.y < 0 || p.x > Screen.width || p.y > Screen.height)) continue;
 			output.WriteLine(Engine.PathOf(o) + ": " + text.Shown.Replace("\n", " / "));
 		}
 	}

@@ -35,7 +35,7 @@ namespace UnityEngine
 		static readonly Queue<Action> answers = new Queue<Action>();
 		static readonly List<MonoBehaviour> awakeLater = new List<MonoBehaviour>();
 		static bool building;
-		static int spots;
+		static System.Random spots;
 		static Assembly game;
 		static SceneList scenes;
 		static readonly Dictionary<string, int> reported = new Dictionary<string, int>();
@@ -51,7 +51,7 @@ namespace UnityEngine
 			objects.Clear(); destroyQueue.Clear(); pendingLoads.Clear(); reported.Clear();
 			Coroutine.all.Clear();
 			answers.Clear();
-			FrameCount = 0; spots = 0; QuitRequested = false;
+			FrameCount = 0; spots = new System.Random(1); QuitRequested = false;
 			Time.Reset();
 			Random.Reset(Seed);
 			Input.Reset();
@@ -145,20 +145,25 @@ namespace UnityEngine
 			objects.Add(o);
 		}
 
-		/// <summary>A blank object for missing scene content: a box collider, at its own spot.</summary>
+		/// <summary>A blank object for missing scene content: a small box collider, at its own spot.</summary>
 		internal static GameObject Placeholder(string name, Transform parent)
 		{
 			GameObject o = new GameObject(name, parent == null || parent.gameObject.inScene);
 			if (parent != null) o.transform.parent = parent;
-			o.transform.position = NextSpot();
-			AddComponent(o, typeof(BoxCollider));
+			o.transform.position = NextSpot(parent);
+			((BoxCollider)AddComponent(o, typeof(BoxCollider))).size = new Vector3(PlaceholderSize, PlaceholderSize, PlaceholderSize);
 			return o;
 		}
 
-		static Vector3 NextSpot()
+		/// <summary>Placeholders are this small, so that at their spots none overlaps another.</summary>
+		const float PlaceholderSize = 0.001f;
+
+		/// <summary>Near the parent (or the middle of the world), half a unit at most, each at its own spot: what the
+		/// game moves on or off the screen takes what it holds along, and a tap on one hits it alone.</summary>
+		static Vector3 NextSpot(Transform parent)
 		{
-			int n = spots++;
-			return new Vector3(10 + 2 * (n % 100), 10 + 2 * (n / 100), 0);
+			Vector3 near = parent == null ? Vector3.zero : parent.position;
+			return near + new Vector3((float)spots.NextDouble() - 0.5f, (float)spots.NextDouble() - 0.5f, 0);
 		}
 
 		internal static Component AddComponent(GameObject o, Type type)
@@ -248,7 +253,7 @@ namespace UnityEngine
 		{
 			GameObject o = new GameObject(e.Name, inScene);
 			if (parent != null) o.transform.parent = parent;
-			if (!e.Components.Contains("Camera")) o.transform.position = NextSpot();
+			if (!e.Components.Contains("Camera")) o.transform.position = NextSpot(parent);
 			if (e.Tag != null) o.tag = e.Tag;
 			foreach (string c in e.Components) if (o.Existing(TypeByName(c)) == null) AddComponent(o, TypeByName(c));
 			foreach (SceneList.Entry child in e.Children) Make(child, o.transform, inScene);
