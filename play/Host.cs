@@ -90,6 +90,9 @@ public sealed class Host
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
+	/// <summary>How far a dragging finger moves in a frame, in pixels.</summary>
+	const float DragStep = 20;
+
 	/// <summary>A finger on the object at that path: down, moved by DX DY pixels or held, then up.</summary>
 	void Touch(string path, float dx, float dy, float seconds)
 	{
@@ -101,6 +104,7 @@ public sealed class Host
 		UnityEngine.Input.AddTouch(at, TouchPhase.Began, new Vector2(0, 0));
 		Engine.Step();
 		int frames = Math.Max(1, (int)Math.Round(seconds / Engine.FrameLength));
+		if (dx != 0 || dy != 0) frames = Math.Max(frames, (int)Math.Ceiling(Math.Max(Math.Abs(dx), Math.Abs(dy)) / DragStep));
 		for (int i = 1; i <= frames && (dx != 0 || dy != 0 || seconds > 0); i++)
 		{
 			Vector2 step = new Vector2(dx / frames, dy / frames);

@@ -52,6 +52,7 @@ public class MainCamera : MonoBehaviour {
 		Splash= transform.Find("Splash");
 		
 		if(PlayerPrefs.GetInt("AgeGate") == 0){
+			StartCoroutine(InitTerms());
 		}
 	}
 	

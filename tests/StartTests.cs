@@ -14,6 +14,13 @@ public sealed class Session : IDisposable
 
 	public Session() { Host = new Host(output); }
 
+	/// <summary>A value that earlier runs left in the prefs file.</summary>
+	public Session Seed(string key, int value)
+	{
+		File.AppendAllText(PrefsFile, "int\t" + key + "\t" + value + "\n");
+		return this;
+	}
+
 	/// <summary>Boots the first scene with these options (the prefs file is this session's).</summary>
 	public Session Start(params string[] options)
 	{

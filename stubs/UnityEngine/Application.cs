@@ -145,8 +145,8 @@ namespace UnityEngine
 			if (prefab == null && (systemTypeInstance == typeof(GameObject) || typeof(Component).IsAssignableFrom(systemTypeInstance)))
 				prefab = new GameObject(name, false);
 			if (prefab != null) asset = systemTypeInstance == typeof(GameObject) ? (Object)prefab : prefab.GetComponent(systemTypeInstance);
-			if (asset is tk2dFont font) font.data.name = name;
 			else { asset = (Object)Activator.CreateInstance(systemTypeInstance, true); asset.name = name; }
+			if (asset is tk2dFont font) font.data.name = name;
 			loaded[key] = asset;
 			return asset;
 		}

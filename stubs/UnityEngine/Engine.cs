@@ -44,6 +44,7 @@ namespace UnityEngine
 		public static void Boot(Assembly gameAssembly)
 		{
 			game = gameAssembly;
+			Statics.Fresh(game);
 			System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
 			using (Stream s = game.GetManifestResourceStream("Scenes.txt"))
 				scenes = SceneList.Parse(new StreamReader(s).ReadToEnd());
@@ -151,11 +152,12 @@ namespace UnityEngine
 			GameObject o = new GameObject(name, parent == null || parent.gameObject.inScene);
 			if (parent != null) o.transform.parent = parent;
 			o.transform.position = NextSpot(parent);
-			((BoxCollider)AddComponent(o, typeof(BoxCollider))).size = new Vector3(PlaceholderSize, PlaceholderSize, PlaceholderSize);
+			o.placeholder = true;
+			AddComponent(o, typeof(BoxCollider));
 			return o;
 		}
 
-		/// <summary>Placeholders are this small, so that at their spots none overlaps another.</summary>
+		/// <summary>Placeholders and the colliders they are given are this small, so that at their spots none overlaps another.</summary>
 		const float PlaceholderSize = 0.001f;
 
 		/// <summary>Near the parent (or the middle of the world), half a unit at most, each at its own spot: what the
@@ -171,6 +173,7 @@ namespace UnityEngine
 			foreach (RequiresAttribute r in type.GetCustomAttributes(typeof(RequiresAttribute), true))
 				if (o.Existing(r.type) == null) AddComponent(o, r.type);
 			Component c = o.AddComponentInternal(type);
+			if (c is Collider collider && o.placeholder) collider.Shrink(PlaceholderSize);
 			if (c is MonoBehaviour b && o.inScene)
 			{
 				if (building) awakeLater.Add(b);

@@ -16,8 +16,15 @@ namespace UnityEngine
 
 		public string name
 		{
+			get { return Name; }
+			set { Name = value ?? ""; }
+		}
+
+		/// <summary>A component's name is its object's.</summary>
+		internal virtual string Name
+		{
 			get { return objectName; }
-			set { objectName = value ?? ""; }
+			set { objectName = value; }
 		}
 
 		public static implicit operator bool(Object o) { return !IsNull(o); }
@@ -63,6 +70,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool inScene;
+		internal bool placeholder;
 		string objectTag = "Untagged";
 
 		internal GameObject(string name, bool register)
@@ -121,7 +129,6 @@ namespace UnityEngine
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = this;
-			c.name = name;
 			components.Add(c);
 			return c;
 		}
@@ -159,6 +166,12 @@ namespace UnityEngine
 		{
 			get { return owner; }
 			internal set { owner = value; }
+		}
+
+		internal override string Name
+		{
+			get { return owner == null ? base.Name : owner.name; }
+			set { if (owner == null) base.Name = value; else owner.name = value; }
 		}
 
 		public Transform transform { get { return owner.transform; } }

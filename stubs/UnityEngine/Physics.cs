@@ -2,6 +2,8 @@
 // extent), a ray goes straight into the screen and hits the enabled colliders under it, nearest first;
 // a Rigidbody integrates its velocity (gravity when useGravity and not isKinematic); when two enabled
 // colliders start to overlap and one of them has a Rigidbody, OnTriggerEnter goes to both objects.
+// The game is flat: a collider lies at the depth of its centre, and of two at one depth the smaller is
+// taken as the nearer (a button lies on its card).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -31,6 +33,9 @@ namespace UnityEngine
 
 		internal abstract Vector3 HalfSize { get; }
 
+		/// <summary>Makes the collider that wide (a placeholder's: its real size is art).</summary>
+		internal abstract void Shrink(float size);
+
 		internal Vector3 Centre(Vector3 offset)
 		{
 			Vector3 s = transform.lossyScale;
@@ -53,6 +58,7 @@ namespace UnityEngine
 		public Vector3 center { get; set; }
 		public Vector3 size { get; set; } = new Vector3(1, 1, 1);
 		internal override Vector3 HalfSize { get { return Scaled(size * 0.5f); } }
+		internal override void Shrink(float width) { size = new Vector3(width, width, width); }
 		internal override Vector3 WorldCentre { get { return Centre(center); } }
 	}
 
@@ -61,6 +67,7 @@ namespace UnityEngine
 		public Vector3 center { get; set; }
 		public float radius { get; set; } = 0.5f;
 		internal override Vector3 HalfSize { get { return Scaled(new Vector3(radius, radius, radius)); } }
+		internal override void Shrink(float width) { radius = width / 2; }
 		internal override Vector3 WorldCentre { get { return Centre(center); } }
 	}
 
@@ -70,12 +77,15 @@ namespace UnityEngine
 		public float radius { get; set; } = 0.5f;
 		public float height { get; set; } = 2;
 		internal override Vector3 HalfSize { get { return Scaled(new Vector3(radius, System.Math.Max(radius, height / 2), radius)); } }
+		internal override void Shrink(float width) { radius = width / 2; height = width; }
 		internal override Vector3 WorldCentre { get { return Centre(center); } }
 	}
 
 	public sealed class MeshCollider : Collider
 	{
-		internal override Vector3 HalfSize { get { return Scaled(new Vector3(0.5f, 0.5f, 0.5f)); } }
+		float half = 0.5f;
+		internal override Vector3 HalfSize { get { return Scaled(new Vector3(half, half, half)); } }
+		internal override void Shrink(float width) { half = width / 2; }
 		internal override Vector3 WorldCentre { get { return transform.position; } }
 	}
 
@@ -119,9 +129,9 @@ namespace UnityEngine
 					if (!c.Live) continue;
 					Vector3 m = c.WorldCentre, h = c.HalfSize;
 					if (System.Math.Abs(ray.origin.x - m.x) > h.x || System.Math.Abs(ray.origin.y - m.y) > h.y) continue;
-					hits.Add(new RaycastHit { collider = c, distance = m.z - h.z - ray.origin.z });
+					hits.Add(new RaycastHit { collider = c, distance = m.z - ray.origin.z });
 				}
-			return hits.OrderBy(x => x.distance).ToArray();
+			return hits.OrderBy(x => x.distance).ThenBy(x => x.collider.HalfSize.x * x.collider.HalfSize.y).ToArray();
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)

@@ -1,6 +1,6 @@
 // Stand-in for the scenes and prefabs of the Unity project: reads the game's plain scene list.
-// A line "scene NAME [NAME …]" starts a scene (several names share one content), "prefab PATH" a prefab
-// that Resources.Load(PATH) gives; below it, one object a line, "Name [Tag] : Component, Component",
+// A line "scene NAME [NAME …]" starts a scene, "prefab PATH [PATH …]" a prefab that Resources.Load(PATH)
+// gives (several names share one content); below it, one object a line, "Name [Tag] : Component, Component",
 // a child indented one tab (or two spaces) under its parent. '#' starts a comment.
 using System;
 using System.Collections.Generic;
@@ -20,13 +20,13 @@ namespace UnityEngine
 
 		public readonly Dictionary<string, List<Entry>> Scenes = new Dictionary<string, List<Entry>>();
 		public readonly Dictionary<string, Entry> Prefabs = new Dictionary<string, Entry>();
+		string[] prefabPaths;
 		public string First;
 
 		public static SceneList Parse(string text)
 		{
 			SceneList list = new SceneList();
 			List<Entry> roots = null;
-			string prefab = null;
 			List<Entry> stack = new List<Entry>();
 			foreach (string raw in text.Replace("\r", "").Split('\n'))
 			{
@@ -36,7 +36,7 @@ namespace UnityEngine
 				if (words[0] == "scene")
 				{
 					roots = new List<Entry>();
-					prefab = null;
+					list.prefabPaths = null;
 					foreach (string name in words.Skip(1)) list.Scenes[name] = roots;
 					if (list.First == null) list.First = words[1];
 					continue;
@@ -44,7 +44,7 @@ namespace UnityEngine
 				if (words[0] == "prefab")
 				{
 					roots = new List<Entry>();
-					prefab = words[1];
+					list.prefabPaths = words.Skip(1).ToArray();
 					continue;
 				}
 				int depth = 0;
@@ -68,7 +68,7 @@ namespace UnityEngine
 				if (depth == 0)
 				{
 					roots.Add(e);
-					if (prefab != null) list.Prefabs[prefab] = e;
+					if (list.prefabPaths != null) foreach (string path in list.prefabPaths) list.Prefabs[path] = e;
 				}
 				else stack[depth - 1].Children.Add(e);
 				if (stack.Count > depth) stack.RemoveRange(depth, stack.Count - depth);
