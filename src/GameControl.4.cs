@@ -500,8 +500,7 @@ public partial class GameControl : MonoBehaviour{
                         PlayerPrefs.SetInt("RoyalMissionOne", 1);
                         utilityMisionOne = PlayerPrefs.GetInt("RoyalMissionOne");
                         UpdateFlurry("CompleteMission", "RoyalCastle13");
-                    }
-                } else if(PlayerPrefs.GetInt("MissionRoyal13Shop") == 1 && PlayerPrefs.GetInt("MissionRoyal13") == 1){
+                    } else if(PlayerPrefs.GetInt("MissionRoyal13Shop") == 1 && PlayerPrefs.GetInt("MissionRoyal13") == 1){
                     PlayerPrefs.SetInt("ValidateMission13", 2);
                     PlayerPrefs.SetInt("MissionRoyal13", 2);
                     PlayerPrefs.SetInt("RoyalMissionsCompleted", PlayerPrefs.GetInt("RoyalMissionsCompleted") + 1);
@@ -515,6 +514,7 @@ public partial class GameControl : MonoBehaviour{
                     PlayerPrefs.SetInt("RoyalMissionOne", 1);
                     utilityMisionOne = PlayerPrefs.GetInt("RoyalMissionOne");
                     UpdateFlurry("BuyMission", "RoyalCastle13");
+                    }
                 }
 
                 // Mission 14 needs scoreMeters of 1000 or more and speedUpGameCount of exactly 1.

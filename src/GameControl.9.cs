@@ -23,6 +23,8 @@ public partial class GameControl : MonoBehaviour {
 		}
 		Debug.Log( "/ " );
 		MainCamera.message += "/ ";
+		productsSuccessfullyReceived = true;
+		UpdateAndroidStorePrices();
 		GoogleIABManager.queryInventorySucceededEvent -= QueryInventorySucceeded;
 	}
 	
@@ -175,7 +177,9 @@ public partial class GameControl : MonoBehaviour {
 			break;
 		}
 		StoreControl.updateInAppButtons = true;
+		UpdateAndroidStorePrices();
 		GoogleIABManager.consumePurchaseSucceededEvent -= ConsumePurchaseSucceeded;
+		GoogleIABManager.consumePurchaseFailedEvent -= ConsumePurchaseFailed;
 	}
 
 	public static void ConsumePurchaseFailed(string error)
@@ -183,7 +187,9 @@ public partial class GameControl : MonoBehaviour {
 		Debug.Log("Consume Purchase Failed " + error);
 		MainCamera.message = MainCamera.message + "Consume Purchase Failed " + error;
 		StoreControl.updateInAppButtons = true;
+		UpdateAndroidStorePrices();
 		GoogleIABManager.consumePurchaseFailedEvent -= ConsumePurchaseFailed;
+		GoogleIABManager.consumePurchaseSucceededEvent -= ConsumePurchaseSucceeded;
 	}	
 		
 	public static void PurchaseSucceeded(GooglePurchase purchase){
@@ -193,43 +199,12 @@ public partial class GameControl : MonoBehaviour {
 		if(PlayerPrefs.GetInt("UniquePayingUser") == 0){
 			PlayerPrefs.SetInt("UniquePayingUser",1);
 		}
-		switch(inAppActive){
-		case "Tip":
-			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + StoreControl.inAppOnePurchase);
-			StoreControl.updateTotalCoins = true;
-			totalCoins = PlayerPrefs.GetInt("TotalCoins");
-			UpdateFlurry("PurchaseMade", "Tip");
-			break;
-		case "Job":
-			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + StoreControl.inAppTwoPurchase);
-			StoreControl.updateTotalCoins = true;
-			totalCoins = PlayerPrefs.GetInt("TotalCoins");
-			UpdateFlurry("PurchaseMade", "Job");
-			break;	
-		case "Vegas":
-			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + StoreControl.inAppThreePurchase);
-			StoreControl.updateTotalCoins = true;
-			totalCoins = PlayerPrefs.GetInt("TotalCoins");
-			UpdateFlurry("PurchaseMade", "Vegas");
-			break;				
-		case "Dragons":
-			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + StoreControl.inAppThreePurchase);
-			totalCoins = PlayerPrefs.GetInt("TotalCoins");
-			UpdateFlurry("PurchaseMade", "Dragons");
-			break;
-		case "Ruins":
-			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + StoreControl.inAppThreePurchase);
-			totalCoins = PlayerPrefs.GetInt("TotalCoins");
-			UpdateFlurry("PurchaseMade", "Ruins");
-			break;
-		case "SpeedUp":
-			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins") + StoreControl.inAppThreePurchase);
-			totalCoins = PlayerPrefs.GetInt("TotalCoins");
-			UpdateFlurry("PurchaseMade", "SpeedUp");
-			break;
-		}
+		GoogleIABManager.consumePurchaseSucceededEvent += ConsumePurchaseSucceeded;
+		GoogleIABManager.consumePurchaseFailedEvent += ConsumePurchaseFailed;
+		GoogleIAB.consumeProduct(purchase.productId);
 		StoreControl.updateInAppButtons = true;
 		GoogleIABManager.purchaseSucceededEvent -= PurchaseSucceeded;
+		GoogleIABManager.purchaseFailedEvent -= PurchaseFailed;
 	}	
 		
 	public static void PurchaseFailed(string error){
@@ -237,7 +212,9 @@ public partial class GameControl : MonoBehaviour {
 		Debug.Log("Purchase Failed " + error);
 		MainCamera.message = MainCamera.message + " Purchase Failed " + error + " ";
 		StoreControl.updateInAppButtons = true;
+		UpdateAndroidStorePrices();
 		GoogleIABManager.purchaseFailedEvent -= PurchaseFailed;
+		GoogleIABManager.purchaseSucceededEvent -= PurchaseSucceeded;
 	}	
 	
 	public static IEnumerator UpdateLocationServices()

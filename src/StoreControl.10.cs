@@ -213,6 +213,7 @@ public partial class StoreControl : MonoBehaviour
 		Debug.Log("Store IAP prices updated");
 		MainCamera.message = MainCamera.message + "Store IAP prices updated / ";
 		updateButtonTextPrices = false;
+		updateButtonTextLoading = false;
 	}
 	
 	private void UpdateInAppButtonTextInternetMessage()

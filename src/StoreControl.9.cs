@@ -418,8 +418,10 @@ using UnityEngine;
 	private void UpdateInAppButtons(){
 			GameControl.inAppActive = string.Empty;
 			if (!GameControl.iosBillingSupported  || !GameControl.productsSuccessfullyReceived) {
+				if (RestoreButton) {
 					((Component)RestoreButton).GetComponent<tk2dSpriteAnimator>().Play("RestorePurchasesDisabled");
 					((Component)RestoreButton).collider.enabled = false;
+				}
 			} else 
 			{
 					((Component)RestoreButton).GetComponent<tk2dSpriteAnimator>().Play("RestorePurchases");

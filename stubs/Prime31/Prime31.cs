@@ -1,6 +1,6 @@
 // Stand-in for the Prime31 plug-ins (Google in-app billing, Facebook for Android, Etcetera alerts).
 // Billing is a plain stand-in that answers unpaid: the inventory query finds no purchases and every
-// purchase fails. Facebook is a plain sign-in stand-in with one local test user and no network: login
+// purchase fails, so nothing is ever owned to consume. Only the tests can switch it to paid. Facebook is a plain sign-in stand-in with one local test user and no network: login
 // and reauthorization succeed through the events the game listens to, graph "me" answers the user's
 // id, other graph calls are recorded and printed. Alerts are recorded and printed. Answers arrive at
 // the start of the next frame, as a native plug-in's do.
@@ -8,12 +8,21 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class GooglePurchase { }
+public class GooglePurchase
+{
+	public string productId { get; internal set; }
+}
 
 public class GoogleSkuInfo { }
 
 public static class GoogleIAB
 {
+	/// <summary>Whether a purchase is paid: never, but where a test says so.</summary>
+	internal static bool paid;
+	static readonly List<string> owned = new List<string>();
+
+	internal static void Reset() { paid = false; owned.Clear(); }
+
 	public static void init(string publicKey) { }
 
 	public static void queryInventory(string[] skus)
@@ -23,8 +32,18 @@ public static class GoogleIAB
 
 	public static void purchaseProduct(string sku)
 	{
-		Engine.Output("[billing] purchase " + sku + ": not paid");
-		Engine.Answer(() => GoogleIABManager.PurchaseFailed("Purchase of " + sku + " was not paid"));
+		Engine.Output("[billing] purchase " + sku + (paid ? ": paid" : ": not paid"));
+		if (!paid) { Engine.Answer(() => GoogleIABManager.PurchaseFailed("Purchase of " + sku + " was not paid")); return; }
+		owned.Add(sku);
+		Engine.Answer(() => GoogleIABManager.Purchased(new GooglePurchase { productId = sku }));
+	}
+
+	public static void consumeProduct(string sku)
+	{
+		bool had = owned.Remove(sku);
+		Engine.Output("[billing] consume " + sku + (had ? "" : ": not owned"));
+		if (had) Engine.Answer(() => GoogleIABManager.Consumed(new GooglePurchase { productId = sku }));
+		else Engine.Answer(() => GoogleIABManager.ConsumeFailed(sku + " is not owned"));
 	}
 }
 
@@ -41,6 +60,9 @@ public static class GoogleIABManager
 
 	internal static void InventoryFound() { queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(), new List<GoogleSkuInfo>()); }
 	internal static void PurchaseFailed(string error) { purchaseFailedEvent?.Invoke(error); }
+	internal static void Purchased(GooglePurchase p) { purchaseSucceededEvent?.Invoke(p); }
+	internal static void Consumed(GooglePurchase p) { consumePurchaseSucceededEvent?.Invoke(p); }
+	internal static void ConsumeFailed(string error) { consumePurchaseFailedEvent?.Invoke(error); }
 }
 
 public enum FacebookSessionDefaultAudience { None, OnlyMe, Friends, Everyone }

@@ -62,6 +62,7 @@ namespace UnityEngine
 			iTween.Reset();
 			AudioSource.Played.Clear();
 			Prime31.Facebook.Reset();
+			GoogleIAB.Reset();
 			EtceteraAndroid.Alerts.Clear();
 			LoadScene(scenes.First);
 		}
