@@ -1,6 +1,6 @@
 // Stand-in for Unity's coroutines: StartCoroutine runs a routine to its first yield, the engine resumes
 // it when what it yielded is due (null: next frame; WaitForSeconds: game time; a Coroutine: when that
-// one ends; AsyncOperation and WWW: when done).
+// one ends; AsyncOperation: when its level has loaded; WWW: the next frame, with its answer).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -76,7 +76,7 @@ namespace UnityEngine
 				case WaitForSeconds _: return Time.time >= resumeAt;
 				case Coroutine other: return other.done;
 				case AsyncOperation op: return op.isDone;
-				case WWW www: return www.isDone;
+				case WWW www: www.Finish(); return true;
 				default: return true;
 			}
 		}

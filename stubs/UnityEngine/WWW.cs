@@ -1,6 +1,7 @@
 // Stand-in for the engine's WWW: a real HTTP GET. The game's web hosts (the *.example hosts it names)
 // go to Engine.WebHost on this machine; with no WebHost or no internet the request fails with an
-// error, as on a phone without network.
+// error, as on a phone without network. A coroutine that yields a request resumes the next frame with
+// its answer: the engine waits for it, as a server on this machine answers within a frame.
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -26,6 +27,13 @@ namespace UnityEngine
 		}
 
 		public bool isDone { get { return request == null || request.IsCompleted; } }
+
+		/// <summary>Waits for the answer (the client gives up after its timeout).</summary>
+		internal void Finish()
+		{
+			try { request?.Wait(); }
+			catch (AggregateException) { }
+		}
 
 		public string error
 		{
