@@ -19,7 +19,7 @@ public sealed class Host
 
 	public const string Usage =
 		"options: --screen WxH  --language NAME  --offline  --location LAT,LON | --no-location  --prefs FILE\n" +
-		"         --seed N  --user FACEBOOK_ID  --age N  --web URL\n" +
+		"         --seed N  --user FACEBOOK_ID | --no-user  --age N  --web URL\n" +
 		"commands: wait S | tap PATH | drag PATH DX DY | hold PATH S | key NAME | tilt X | show | prefs | quit";
 
 	/// <summary>Sets the host settings from the command line and boots the first scene.</summary>
@@ -35,6 +35,7 @@ public sealed class Host
 		LocationService.Enabled = true;
 		LocationService.Latitude = LocationService.Longitude = 0;
 		Terms.Age = 18;
+		FacebookAndroid.TestUserId = "100000000000001";
 		for (int i = 0; i < args.Length; i++)
 		{
 			string value = i + 1 < args.Length ? args[i + 1] : "";
@@ -56,6 +57,7 @@ public sealed class Host
 				case "--prefs": Engine.PrefsPath = value; i++; break;
 				case "--seed": Engine.Seed = int.Parse(value); i++; break;
 				case "--user": FacebookAndroid.TestUserId = value; i++; break;
+				case "--no-user": FacebookAndroid.TestUserId = ""; break;
 				case "--age": Terms.Age = int.Parse(value); i++; break;
 				case "--web": Engine.WebHost = value.EndsWith("/") ? value : value + "/"; i++; break;
 				default: throw new ArgumentException("unknown option " + args[i] + "\n" + Usage);

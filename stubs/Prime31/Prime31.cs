@@ -21,7 +21,12 @@ public static class GoogleIAB
 	internal static bool paid;
 	static readonly List<string> owned = new List<string>();
 
-	internal static void Reset() { paid = false; owned.Clear(); }
+	internal static void Reset()
+	{
+		paid = false;
+		owned.Clear();
+		GoogleIABManager.Reset();
+	}
 
 	public static void init(string publicKey) { }
 
@@ -58,6 +63,14 @@ public static class GoogleIABManager
 	public static event Action<GooglePurchase> consumePurchaseSucceededEvent;
 	public static event Action<string> consumePurchaseFailedEvent;
 
+	/// <summary>A fresh start: no handler of an earlier one is left.</summary>
+	internal static void Reset()
+	{
+		queryInventorySucceededEvent = null; queryInventoryFailedEvent = null;
+		purchaseSucceededEvent = null; purchaseFailedEvent = null;
+		consumePurchaseSucceededEvent = null; consumePurchaseFailedEvent = null;
+	}
+
 	internal static void InventoryFound() { queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(), new List<GoogleSkuInfo>()); }
 	internal static void PurchaseFailed(string error) { purchaseFailedEvent?.Invoke(error); }
 	internal static void Purchased(GooglePurchase p) { purchaseSucceededEvent?.Invoke(p); }
@@ -82,8 +95,8 @@ public static class FacebookAndroid
 	{
 		Engine.Answer(() =>
 		{
-			foreach (string p in permissions) if (!granted.Contains(p)) granted.Add(p);
-			FacebookManager.LoggedIn();
+			if (Grant(permissions)) FacebookManager.LoggedIn();
+			else FacebookManager.LoginFailed(new Prime31.P31Error { message = "no Facebook user on this phone" });
 		});
 	}
 
@@ -91,9 +104,16 @@ public static class FacebookAndroid
 	{
 		Engine.Answer(() =>
 		{
-			foreach (string p in permissions) if (!granted.Contains(p)) granted.Add(p);
-			FacebookManager.Reauthorized();
+			if (Grant(permissions)) FacebookManager.Reauthorized();
+			else FacebookManager.ReauthorizationFailed(new Prime31.P31Error { message = "no Facebook user on this phone" });
 		});
+	}
+
+	static bool Grant(string[] permissions)
+	{
+		if (string.IsNullOrEmpty(TestUserId)) return false;
+		foreach (string p in permissions) if (!granted.Contains(p)) granted.Add(p);
+		return true;
 	}
 
 	public static void graphRequest(string graphPath, string httpMethod, Dictionary<string, string> parameters)
@@ -110,8 +130,17 @@ public static class FacebookManager
 	public static event Action<Prime31.P31Error> reauthorizationFailedEvent;
 	public static event Action<bool> facebookComposerCompletedEvent;
 
+	/// <summary>A fresh start: no handler of an earlier one is left.</summary>
+	internal static void Reset()
+	{
+		preLoginSucceededEvent = null; loginFailedEvent = null;
+		reauthorizationSucceededEvent = null; reauthorizationFailedEvent = null; facebookComposerCompletedEvent = null;
+	}
+
 	internal static void LoggedIn() { preLoginSucceededEvent?.Invoke(); }
+	internal static void LoginFailed(Prime31.P31Error e) { loginFailedEvent?.Invoke(e); }
 	internal static void Reauthorized() { reauthorizationSucceededEvent?.Invoke(); }
+	internal static void ReauthorizationFailed(Prime31.P31Error e) { reauthorizationFailedEvent?.Invoke(e); }
 }
 
 public static class EtceteraAndroid
@@ -157,6 +186,7 @@ namespace Prime31
 			shared = null;
 			GraphCalls.Clear();
 			FacebookAndroid.granted.Clear();
+			FacebookManager.Reset();
 		}
 
 		internal static void Record(string call)
