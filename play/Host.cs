@@ -20,7 +20,7 @@ public sealed class Host
 	public const string Usage =
 		"options: --screen WxH  --language NAME  --offline  --location LAT,LON | --no-location  --prefs FILE\n" +
 		"         --seed N  --user FACEBOOK_ID | --no-user  --age N  --web URL\n" +
-		"commands: wait S | tap PATH | drag PATH DX DY | hold PATH S | key NAME | tilt X | show | prefs | quit";
+		"commands: wait S | tap PATH | drag PATH DX DY | hold PATH S | key NAME [S] | tilt X | show | prefs | quit";
 
 	/// <summary>Sets the host settings from the command line and boots the first scene.</summary>
 	public void Start(string[] args)
@@ -77,7 +77,7 @@ public sealed class Host
 			case "tap": Touch(w[1], 0, 0, 0); break;
 			case "drag": Touch(w[1], Number(w[2]), Number(w[3]), 0); break;
 			case "hold": Touch(w[1], 0, 0, Number(w[2])); break;
-			case "key": UnityEngine.Input.PressKey(w[1], false); Engine.Step(); break;
+			case "key": Key(w[1], w.Length > 2 ? Number(w[2]) : 0); break;
 			case "tilt": UnityEngine.Input.SetAcceleration(new Vector3(Number(w[1]), 0, 0)); break;
 			case "show": Show(); break;
 			case "prefs":
@@ -95,13 +95,14 @@ public sealed class Host
 	/// <summary>How far a dragging finger moves in a frame, in pixels.</summary>
 	const float DragStep = 20;
 
-	/// <summary>A finger on the object at that path: down, moved by DX DY pixels or held, then up.</summary>
+	/// <summary>A finger on the object at that path (on the part of it not covered by another): down, moved by DX DY
+	/// pixels or held, then up.</summary>
 	void Touch(string path, float dx, float dy, float seconds)
 	{
 		GameObject target = Engine.FindByPath(path);
 		Camera camera = Camera.main;
 		if (target == null || camera == null) { output.WriteLine("nothing at " + path); return; }
-		Vector3 p = camera.WorldToScreenPoint(target.transform.position);
+		Vector3 p = camera.WorldToScreenPoint(Physics.TouchPoint(target));
 		Vector2 at = new Vector2(p.x, p.y);
 		UnityEngine.Input.AddTouch(at, TouchPhase.Began, new Vector2(0, 0));
 		Engine.Step();
@@ -117,6 +118,15 @@ public sealed class Host
 		}
 		UnityEngine.Input.AddTouch(at, TouchPhase.Ended, new Vector2(0, 0));
 		Engine.Step();
+	}
+
+	/// <summary>A key pressed for a frame, or held down for that many seconds.</summary>
+	static void Key(string name, float seconds)
+	{
+		UnityEngine.Input.PressKey(name, seconds > 0);
+		Engine.Step();
+		if (seconds > 0) Engine.Run(seconds - Engine.FrameLength);
+		UnityEngine.Input.ReleaseKey(name);
 	}
 
 	/// <summary>The scene's name and the texts now shown (text meshes drawn inside the camera's view), one a line with its object's path.</summary>

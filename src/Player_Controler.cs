@@ -788,7 +788,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeSweetUse", PlayerPrefs.GetInt("LifeTimeSweetUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeSweetUse", PlayerPrefs.GetFloat("LifeTimeSweetUse") + Time.time - GameControl.powerUpLastUpdate);
 		            }
 		        }
 		        
@@ -851,7 +851,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeCannonUse", PlayerPrefs.GetInt("LifeTimeCannonUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeCannonUse", PlayerPrefs.GetFloat("LifeTimeCannonUse") + Time.time - GameControl.powerUpLastUpdate);
 		            }
 		        }
 		        
@@ -904,7 +904,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeLuckyUse", PlayerPrefs.GetInt("LifeTimeLuckyUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeLuckyUse", PlayerPrefs.GetFloat("LifeTimeLuckyUse") + Time.time - GameControl.powerUpLastUpdate);
 		            }
 		        }
 		        
@@ -953,7 +953,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeSuperUse", PlayerPrefs.GetInt("LifeTimeSuperUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeSuperUse", PlayerPrefs.GetFloat("LifeTimeSuperUse") + Time.time - GameControl.powerUpLastUpdate);
 		            }
 		        }
 		        
@@ -1012,7 +1012,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeMagnetUse", PlayerPrefs.GetInt("LifeTimeMagnetUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeMagnetUse", PlayerPrefs.GetFloat("LifeTimeMagnetUse") + Time.time - GameControl.powerUpLastUpdate);
 		            }
 		        }
 		    }
@@ -1968,7 +1968,7 @@ public class Player_Controler : MonoBehaviour {
 		
 		GameControl.SaveStats();
 		GameControl.ChangeEnemy();
-		GameControl.CheckMissions();
+		StartCoroutine(GameControl.CheckMissions());
 		
 		GameControl.showStats = false;
 		GameControl.showStatsOneTime = true;

@@ -198,15 +198,16 @@ namespace UnityEngine
 			throw new ArgumentException("No component type named " + name);
 		}
 
-		/// <summary>Unassigned public Object fields of a scene script get a blank placeholder named after the field;
-		/// public arrays and strings are never null (as the Inspector keeps them).</summary>
+		/// <summary>Unassigned public Object fields of a scene script get a blank placeholder named after the field,
+		/// or, for a GameObject field, the prefab the scene list names "Script.field" (an Inspector reference to a
+		/// prefab); public arrays and strings are never null (as the Inspector keeps them).</summary>
 		static void FillPlaceholders(MonoBehaviour b)
 		{
 			foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
 				if (f.DeclaringType.Assembly != game || f.GetValue(b) != null) continue;
 				Type t = f.FieldType;
-				if (t == typeof(GameObject)) f.SetValue(b, Placeholder(f.Name, b.transform));
+				if (t == typeof(GameObject)) f.SetValue(b, Prefab(f.DeclaringType.Name + "." + f.Name) ?? Placeholder(f.Name, b.transform));
 				else if (typeof(Component).IsAssignableFrom(t)) f.SetValue(b, Placeholder(f.Name, b.transform).GetComponent(ConcreteType(t)));
 				else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract) { Object a = (Object)Activator.CreateInstance(t, true); a.name = f.Name; f.SetValue(b, a); }
 				else if (t.IsArray) f.SetValue(b, Array.CreateInstance(t.GetElementType(), 0));
@@ -259,9 +260,26 @@ namespace UnityEngine
 			if (parent != null) o.transform.parent = parent;
 			if (!e.Components.Contains("Camera")) o.transform.position = NextSpot(parent);
 			if (e.Tag != null) o.tag = e.Tag;
-			foreach (string c in e.Components) if (o.Existing(TypeByName(c)) == null) AddComponent(o, TypeByName(c));
+			foreach (string c in e.Components)
+			{
+				string[] named = c.TrimEnd(')').Split('(');
+				Type type = TypeByName(named[0].Trim());
+				Component made = o.Existing(type) ?? AddComponent(o, type);
+				if (named.Length > 1) Inspector(made, named[1]);
+			}
 			foreach (SceneList.Entry child in e.Children) Make(child, o.transform, inScene);
 			return o;
+		}
+
+		/// <summary>A value the scene list gives a component as "Type(member=value)", as its Inspector holds it
+		/// (a collider that starts switched off, a Rigidbody without gravity).</summary>
+		static void Inspector(Component c, string assignment)
+		{
+			string[] kv = assignment.Split('=');
+			FieldInfo f = c.GetType().GetField(kv[0].Trim());
+			PropertyInfo p = c.GetType().GetProperty(kv[0].Trim());
+			object v = Convert.ChangeType(kv[1].Trim(), f != null ? f.FieldType : p.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
+			if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
 		}
 
 		static void AwakePending()

@@ -1,9 +1,10 @@
 // Stand-in for the engine's physics, plain: colliders are boxes in the world (a sphere or capsule by its
 // extent), a ray goes straight into the screen and hits the enabled colliders under it, nearest first;
 // a Rigidbody integrates its velocity (gravity when useGravity and not isKinematic); when two enabled
-// colliders start to overlap and one of them has a Rigidbody, OnTriggerEnter goes to both objects.
+// colliders start to overlap, one of them has a Rigidbody and one of them is a trigger, OnTriggerEnter
+// goes to both objects.
 // The game is flat: a collider lies at the depth of its centre, and of two at one depth the smaller is
-// taken as the nearer (a button lies on its card).
+// taken as the nearer (a button lies on its card), of two alike the one whose centre is nearer the ray.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -131,13 +132,38 @@ namespace UnityEngine
 					if (System.Math.Abs(ray.origin.x - m.x) > h.x || System.Math.Abs(ray.origin.y - m.y) > h.y) continue;
 					hits.Add(new RaycastHit { collider = c, distance = m.z - ray.origin.z });
 				}
-			return hits.OrderBy(x => x.distance).ThenBy(x => x.collider.HalfSize.x * x.collider.HalfSize.y).ToArray();
+			return hits.OrderBy(x => x.distance).ThenBy(x => x.collider.HalfSize.x * x.collider.HalfSize.y)
+				.ThenBy(x => System.Math.Abs(x.collider.WorldCentre.x - ray.origin.x) + System.Math.Abs(x.collider.WorldCentre.y - ray.origin.y)).ToArray();
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
 		{
 			hitInfo = RaycastAll(ray).FirstOrDefault(x => x.distance <= distance);
 			return hitInfo.collider != null;
+		}
+
+		/// <summary>For the host: where a finger touches the object, the point of its collider nearest its centre that a
+		/// ray into the screen hits first (the part of it not covered by another), where possible one no other
+		/// collider lies under; its position when it has no live collider or is covered all over.</summary>
+		public static Vector3 TouchPoint(GameObject target)
+		{
+			Collider c = target.components.OfType<Collider>().FirstOrDefault(x => x.Live);
+			if (c == null) return target.transform.position;
+			Vector3 m = c.WorldCentre, h = c.HalfSize;
+			const int n = 8;
+			List<Vector3> points = new List<Vector3>();
+			for (int i = -n; i <= n; i++)
+				for (int j = -n; j <= n; j++)
+					points.Add(new Vector3(m.x + h.x * 0.95f * i / n, m.y + h.y * 0.95f * j / n, m.z));
+			Vector3? first = null;
+			foreach (Vector3 p in points.OrderBy(p => (p.x - m.x) * (p.x - m.x) + (p.y - m.y) * (p.y - m.y)))
+			{
+				RaycastHit[] hits = RaycastAll(new Ray(new Vector3(p.x, p.y, Camera.main == null ? 0 : Camera.main.transform.position.z), new Vector3(0, 0, 1)));
+				if (hits.Length == 0 || hits[0].collider.gameObject != target) continue;
+				if (hits.Length == 1) return p;
+				if (first == null) first = p;
+			}
+			return first ?? target.transform.position;
 		}
 
 		internal static void Simulate(float dt)
@@ -162,7 +188,7 @@ namespace UnityEngine
 				if (a.gameObject.Existing(typeof(Rigidbody)) == null) continue;
 				foreach (Collider b in all)
 				{
-					if (a.gameObject == b.gameObject || !Overlap(a, b)) continue;
+					if (a.gameObject == b.gameObject || !(a.isTrigger || b.isTrigger) || !Overlap(a, b)) continue;
 					(Collider, Collider) pair = a.GetHashCode() < b.GetHashCode() ? (a, b) : (b, a);
 					if (!now.Add(pair) || touching.Contains(pair)) continue;
 					Engine.SendMessage(a.gameObject, "OnTriggerEnter", b);

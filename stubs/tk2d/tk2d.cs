@@ -1,6 +1,7 @@
 // Stand-in for 2D Toolkit (a renderer: draws nothing). Sprites keep colour, scale and sprite id (one
 // stable id per sprite name); an animated sprite's clip plays for a fixed stand-in length and then
-// stops, since clip lengths are art that is not here; a text mesh keeps its text, and what was last
+// stops, since clip lengths are art that is not here, unless it is one of the few clips the game's code
+// shows to loop; a text mesh keeps its text, and what was last
 // committed (by Commit() or at the end of the frame, as drawn) is what the host shows.
 using System.Collections.Generic;
 using UnityEngine;
@@ -29,6 +30,11 @@ public class tk2dAnimatedSprite : tk2dSprite, IAnimated
 	/// <summary>How long every clip plays here (host setting): the clips' real lengths are art.</summary>
 	public static float ClipLength = 1f;
 
+	/// <summary>The clips that loop until the game stops or replaces them (a clip's wrap mode is art too): the
+	/// flying knight's, the barrel's and the power-up bubble's, which their scripts keep on while they watch
+	/// for the end of the explosion clip that replaces them.</summary>
+	public static readonly HashSet<string> LoopingClips = new HashSet<string> { "VoladorAnimation", "BarrelAnimation", "PowerUpAnimation" };
+
 	float left;
 
 	public string CurrentClip { get; private set; }
@@ -49,7 +55,7 @@ public class tk2dAnimatedSprite : tk2dSprite, IAnimated
 	{
 		if (!Playing) return;
 		left -= deltaTime;
-		if (left <= 0) Playing = false;
+		if (left <= 0 && !LoopingClips.Contains(CurrentClip)) Playing = false;
 	}
 
 	void IAnimated.Render() { }
