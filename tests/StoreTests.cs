@@ -117,6 +117,23 @@ public class StoreTests
 	}
 
 	[Fact]
+	public void ABoughtMissionCompletesAtTheNextMissionCheckOfARun()
+	{
+		using Session s = new Session().Seed("TotalCoins", 10000).Seed("Reset", 1).Seed("Multiplier", 1).Seed("LanguageSelection", 1)
+			.Seed("MissionRoyalSet1", 0).Seed("MissionRoyalSet5", 1).Seed("MissionRoyal13", 1).Seed("StoryRoyal", 1).Start();
+		s.Type("wait 6", "tap Menu/Home/Buttons/Store/StoreButton", "wait 5");
+		Tap(s, Closet + "Utilities/4Mission1/Button");
+		Assert.Equal(10000 - 2500, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.Equal(1, PlayerPrefs.GetInt("MissionRoyal13Shop"));
+		Assert.Equal(1, PlayerPrefs.GetInt("MissionRoyal13"));
+		s.Type("tap Store/ButtonBack", "wait 6", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1",
+			"tap Menu/SelectStage/RoyalCastlePostal/ButtonPlay", "wait 5", "wait 5");
+		Assert.True(GameControl.gameActive);
+		Assert.Equal(2, PlayerPrefs.GetInt("MissionRoyal13"));
+		Assert.Equal(13, PlayerPrefs.GetInt("MissionComplete1"));
+	}
+
+	[Fact]
 	public void MemoriesBuyTheFourWallpapers()
 	{
 		using Session s = InStore(3000);
