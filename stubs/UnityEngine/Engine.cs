@@ -161,12 +161,14 @@ namespace UnityEngine
 		/// <summary>Placeholders and the colliders they are given are this small, so that at their spots none overlaps another.</summary>
 		const float PlaceholderSize = 0.001f;
 
-		/// <summary>Near the parent (or the middle of the world), half a unit at most, each at its own spot: what the
-		/// game moves on or off the screen takes what it holds along, and a tap on one hits it alone.</summary>
+		/// <summary>Near the parent (a tenth of a unit at most; a root, half a unit from the middle of the world), each at its
+		/// own spot: what the game moves on or off the screen takes what it holds along, what it holds several levels deep
+		/// stays on the screen with it, and a tap on one hits it alone.</summary>
 		static Vector3 NextSpot(Transform parent)
 		{
 			Vector3 near = parent == null ? Vector3.zero : parent.position;
-			return near + new Vector3((float)spots.NextDouble() - 0.5f, (float)spots.NextDouble() - 0.5f, 0);
+			float reach = parent == null ? 1f : 0.2f;
+			return near + new Vector3(((float)spots.NextDouble() - 0.5f) * reach, ((float)spots.NextDouble() - 0.5f) * reach, 0);
 		}
 
 		internal static Component AddComponent(GameObject o, Type type)
