@@ -546,6 +546,14 @@ public partial class GameOverControl : MonoBehaviour {
 		//in case of non default circunstances
 		if ((GameControl.initialMeters + GameControl.scoreMeters) > ((int) GameControl.pricesLimits[(interval)])) {
 			currentMetersForAnimation = (int) GameControl.pricesLimits[(interval)];
+			//the meters passed this interval's limit: the next interval is reached and its price is given
+			if (GameControl.selectedStage == 0) {
+				PlayerPrefs.SetInt("RoyalCastlePriceCount", interval + 1);
+				GameControl.stageCurrentInterval = PlayerPrefs.GetInt("RoyalCastlePriceCount");
+			} else if (GameControl.selectedStage == 1) {
+				PlayerPrefs.SetInt("DragonsTemplePriceCount", interval + 1);
+				GameControl.stageCurrentInterval = PlayerPrefs.GetInt("DragonsTemplePriceCount");
+			}
 		} else {
 			currentMetersForAnimation = GameControl.initialMeters + GameControl.scoreMeters;
 		}
