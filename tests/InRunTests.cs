@@ -20,6 +20,16 @@ public class InRunTests
 
 	static bool Shown(string path) { return Engine.FindByPath(path).renderer.enabled; }
 
+	/// <summary>Touches an alert's button, first moving John off it if he stands in front of it: his depth is the game's, the
+	/// alerts' (drawn over the run on the phone) is not known here.</summary>
+	static void TapAlert(Session s, string path)
+	{
+		Transform button = Engine.FindByPath(path).transform, john = Engine.FindByPath("John").transform;
+		for (int i = 0; i < 20 && Math.Abs(john.position.x - button.position.x) < 0.3f && Math.Abs(john.position.y - button.position.y) < 0.3f; i++)
+			s.Type(john.position.x < button.position.x ? "hold TouchLeftArea 0.1" : "hold TouchRightArea 0.1");
+		s.Type("tap " + path);
+	}
+
 	[Fact]
 	public void ThePauseButtonPausesTheRunAndShowsThePauseScreen()
 	{
@@ -69,7 +79,7 @@ public class InRunTests
 		using Session s = Running(("HeadStart", 2), ("SuperHeadStart", 1));
 		Assert.True(Game_Alerts.headStartActive && Game_Alerts.superHeadStartActive);
 		Assert.True(Shown("Alerts/HeadStart") && Shown("Alerts/SuperHeadStart"));
-		s.Type("tap Alerts/SuperHeadStart");
+		TapAlert(s, "Alerts/SuperHeadStart");
 		Assert.True(GameControl.utilitySuperHeadStartActivate);
 		Assert.Equal(0, PlayerPrefs.GetInt("SuperHeadStart"));
 		Assert.Equal(1, PlayerPrefs.GetInt("SuperHeadStartUsageCount"));
@@ -78,7 +88,7 @@ public class InRunTests
 
 		using Session other = Running(("HeadStart", 2));
 		Assert.False(Game_Alerts.superHeadStartActive);
-		other.Type("tap Alerts/HeadStart");
+		TapAlert(other, "Alerts/HeadStart");
 		Assert.True(GameControl.utilityHeadStartActivate);
 		Assert.Equal(1, PlayerPrefs.GetInt("HeadStart"));
 		Assert.Equal(1, GameControl.utilityHeadStartUsageCount);
@@ -98,7 +108,7 @@ public class InRunTests
 		for (int i = 0; i < 100 && !Game_Alerts.speedUpRescueActive; i++) s.Type("wait 0.1");
 		Assert.True(Shown("Alerts/SpeedUpRescue"));
 		int speedUps = GameControl.speedUpGameCount;
-		s.Type("tap Alerts/SpeedUpRescue");
+		TapAlert(s, "Alerts/SpeedUpRescue");
 		Assert.Equal(speedUps + 1, GameControl.speedUpGameCount);
 		Assert.Equal(1, GameControl.speedUpRescueAvailable);
 		Assert.False(Game_Alerts.speedUpRescueActive);
@@ -116,7 +126,7 @@ public class InRunTests
 		s.Type("wait 2", "key d", "wait 1");
 		Assert.True(GameControl.gameFinished);
 		Assert.True(Game_Alerts.reviveActive && Shown("Alerts/Revive"));
-		s.Type("tap Alerts/Revive");
+		TapAlert(s, "Alerts/Revive");
 		Assert.False(GameControl.gameFinished);
 		Assert.True(GameControl.gameStart);
 		Assert.Equal(1, PlayerPrefs.GetInt("Revive"));
@@ -136,7 +146,7 @@ public class InRunTests
 		using Session s = Running();
 		for (int i = 0; i < 100 && GameControl.weaponsAvailable == 0; i++) s.Type("wait 0.1");
 		Assert.True(Game_Alerts.buttonJohnAttackActive && Shown("Alerts/JohnAttack"));
-		s.Type("tap Alerts/JohnAttack");
+		TapAlert(s, "Alerts/JohnAttack");
 		Assert.True(GameControl.johnAttackActive);
 		Assert.Equal("John_Attack_Sword", Engine.ComponentOf<tk2dAnimatedSprite>(Engine.FindByPath("John/Player")).CurrentClip);
 		s.Type("wait 1");

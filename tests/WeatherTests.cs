@@ -51,4 +51,49 @@ public class WeatherTests : IClassFixture<ServersFixture>
 		using Session offline = ThroughTheLoader("--web", web, "--location", "59.9,10.7", "--offline");
 		Assert.Equal("0", PlayerPrefs.GetString("WeatherType"));
 	}
+
+	/// <summary>A start whose earlier runs left this weather stored (and the first-run defaults written).</summary>
+	static Session WithWeather(string weather)
+	{
+		Session s = new Session().Seed("Reset", 1).Seed("Reset2", 1).Seed("LanguageSelection", 1).Seed("Multiplier", 1)
+			.Seed("MissionRoyalSet1", 1).Seed("StoryRoyal", 1).Seed("AgeGate", 1);
+		System.IO.File.AppendAllText(s.PrefsFile, "string\tWeatherType\t\"" + weather + "\"\n");
+		return s.Start("--seed", "1");
+	}
+
+	static bool Drawn(string path) { Renderer r = Engine.ComponentOf<Renderer>(Engine.FindByPath(path)); return r != null && r.enabled; }
+
+	[Fact]
+	public void TheMenuAndTheGameShowTheStoredWeatherAndTheNight()
+	{
+		bool night = DateTime.Now.Hour >= 19 || DateTime.Now.Hour <= 5;
+		using Session clear = WithWeather("0");
+		clear.Type("wait 6");
+		Assert.Equal(0, GameControl.weatherType);
+		Assert.False(Drawn("Weathers/Masks/WeatherMask") || Drawn("Weathers/Fog1") || Drawn("Weathers/Masks/NightMask"));
+		Assert.Equal(night, Drawn("Weathers/Cloud1"));
+
+		using Session cloudy = WithWeather("3");
+		cloudy.Type("wait 6");
+		Assert.Equal(3, GameControl.weatherType);
+		Assert.Equal(night, GameControl.weatherNightMaskActive);
+		Assert.True(Drawn("Weathers/Masks/WeatherMask") && Drawn("Weathers/Fog1") && Drawn("Weathers/Cloud1"));
+		Assert.Equal(night, Drawn("Weathers/Masks/NightMask"));
+		cloudy.Type("tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/RoyalCastlePostal/ButtonPlay", "wait 5");
+		Assert.Equal("Game1024", Engine.SceneName);
+		Assert.True(Drawn("Weathers/Masks/WeatherMask") && Drawn("Weathers/Fog1"));
+	}
+
+	[Fact]
+	public void ARunInAWeatherCountsTowardItsMedal()
+	{
+		using Session s = WithWeather("1");
+		s.Type("wait 6", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/RoyalCastlePostal/ButtonPlay", "wait 5");
+		Assert.Equal(1, PlayerPrefs.GetInt("WeatherSnowyCount"));
+		Assert.Equal(0, PlayerPrefs.GetInt("WeatherDayCount"));
+		s.Type("wait 3", "tap Interface/PauseButton", "tap PauseScreen(Clone)/Scores/Home/Button", "wait 6");
+		Assert.Equal("MenuiPhone5", Engine.SceneName);
+		s.Type("wait 1", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/Stats/Button", "wait 1");
+		Assert.Contains("Stats/Medals/SnowyMedalCount: 1/10", s.Type("show"));
+	}
 }
