@@ -153,4 +153,18 @@ public class InRunTests
 		Assert.False(GameControl.johnAttackActive);
 		Assert.True(Game_Alerts.buttonJohnAttackActive);
 	}
+
+	[Fact]
+	public void APrizeStartsTheConfettiCelebration()
+	{
+		using Session s = Running(("RoyalTotalMeters", 450));
+		Assert.Null(Engine.FindByPath("Confetti(Clone)"));
+		s.Type("wait 8", "key d");
+		for (int i = 0; i < 100 && !GameOverControl.tagActive; i++) s.Type("wait 0.1");
+		Assert.Equal(2, PlayerPrefs.GetInt("UnlockShield"));
+		Assert.False(Game_Alerts.startConfetti);
+		GameObject confetti = Engine.FindByPath("Confetti(Clone)");
+		Assert.NotNull(confetti);
+		Assert.Equal(5, confetti.GetComponentsInChildren<CelebrationConffeti>().Length);
+	}
 }
