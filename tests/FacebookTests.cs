@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Net.Http;
 using UnityEngine;
 using Xunit;
@@ -64,5 +66,49 @@ public class FacebookTests : IClassFixture<ServersFixture>
 		Assert.Contains("Facebook Active User", printed);
 		Assert.DoesNotContain("Insert User In Database", printed);
 		Assert.Equal("900", Get("score/getScores.php?facebook_id=7003&stage=royal"));
+	}
+
+	/// <summary>Signs the test user in from Extras, then plays a Royal Castle run (with these stored values) to its end.</summary>
+	static void SignInAndPlay(Session s, params (string key, int value)[] stored)
+	{
+		s.Type("wait 6");
+		Tap(s, "Menu/Home/Buttons/Extras/ExtrasButton", "Extras/Facebook/Button", "Menu/Home/Buttons/Extras/ExtrasButton");
+		Assert.True(GameControl.HasFacebookPublishActions && GameControl.HasFacebookPublishPermission);
+		foreach ((string key, int value) in stored) PlayerPrefs.SetInt(key, value);
+		s.Type("tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/RoyalCastlePostal/ButtonPlay", "wait 5", "wait 8", "key d", "wait 3");
+		Assert.True(GameControl.gameFinished);
+	}
+
+	[Fact]
+	public void AfterARunANewHighscoreIsPostedToFacebookAndTheScoresServer()
+	{
+		using Session s = new Session().Seed("StoryRoyal", 1).Start("--web", servers.Url, "--user", "7004", "--seed", "1");
+		SignInAndPlay(s);
+		int best = PlayerPrefs.GetInt("RoyalHighScore");
+		Assert.True(best > 0);
+		Assert.Contains("POST /7004/scores access_token=local-app-token&score=" + best, Prime31.Facebook.GraphCalls);
+		Assert.Equal(best.ToString(), Get("score/getScores.php?facebook_id=7004&stage=royal"));
+		Assert.Equal(0, PlayerPrefs.GetInt("UpdateFacebookScore"));
+
+		using Session offline = new Session().Seed("StoryRoyal", 1).Start("--user", "7005", "--seed", "1");
+		SignInAndPlay(offline);
+		Assert.DoesNotContain(Prime31.Facebook.GraphCalls, c => c.Contains("/scores"));
+		Assert.Equal(1, PlayerPrefs.GetInt("UpdateFacebookScore"));
+	}
+
+	[Fact]
+	public void OpenGraphActionsOfCostumesAndMultipliersReachFacebook()
+	{
+		using Session s = new Session().Seed("StoryRoyal", 1).Seed("TotalCoins", 10000).Start("--web", servers.Url, "--user", "7006", "--seed", "1");
+		s.Type("wait 6");
+		Tap(s, "Menu/Home/Buttons/Extras/ExtrasButton", "Extras/Facebook/Button", "Menu/Home/Buttons/Extras/ExtrasButton", "Menu/Home/Buttons/Store/StoreButton");
+		s.Type("wait 5");
+		Tap(s, "Store/AndroidCloset/Customs/1Squirrel/Button");
+		Assert.Contains("POST /me/skyhero:wear costume=http://www.arcade.example/costume/squirrel.html", Prime31.Facebook.GraphCalls);
+
+		s.Type("tap Store/ButtonBack", "wait 6");
+		SignInAndPlay(s, ("MissionRoyal01", 2), ("MissionRoyal02", 2), ("TotalPlays", 2));
+		for (int i = 0; i < 100 && PlayerPrefs.GetInt("Multiplier") < 2; i++) s.Type("wait 0.1");
+		Assert.Contains("POST /me/skyhero:reach multiplier=http://www.arcade.example/multiplier/multiplier.html", Prime31.Facebook.GraphCalls);
 	}
 }
