@@ -11,6 +11,10 @@ public class tk2dBaseSprite : MonoBehaviour
 {
 	static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
 
+	/// <summary>Ids are given from here on, past any index the game's code names by number: which sprite such an index
+	/// shows is art that is not here.</summary>
+	const int FirstId = 1000;
+
 	public Color color { get; set; } = Color.white;
 	public Vector3 scale { get; set; } = new Vector3(1, 1, 1);
 	public int spriteId { get; set; }
@@ -18,7 +22,7 @@ public class tk2dBaseSprite : MonoBehaviour
 	public int GetSpriteIdByName(string name)
 	{
 		int id;
-		if (!ids.TryGetValue(name, out id)) ids[name] = id = ids.Count + 1;
+		if (!ids.TryGetValue(name, out id)) ids[name] = id = FirstId + ids.Count;
 		return id;
 	}
 }
