@@ -20,7 +20,7 @@ public sealed class Host
 	public const string Usage =
 		"options: --screen WxH  --language NAME  --offline  --location LAT,LON | --no-location  --prefs FILE\n" +
 		"         --seed N  --user FACEBOOK_ID | --no-user  --age N  --web URL\n" +
-		"commands: wait S | tap PATH | drag PATH DX DY | hold PATH S | key NAME [S] | tilt X | show | prefs | quit";
+		"commands: wait S | tap PATH | drag PATH DX DY | hold PATH S | key NAME [S] | axis NAME VALUE | click BUTTON | tilt X | show | prefs | quit";
 
 	/// <summary>Sets the host settings from the command line and boots the first scene.</summary>
 	public void Start(string[] args)
@@ -78,6 +78,8 @@ public sealed class Host
 			case "drag": Touch(w[1], Number(w[2]), Number(w[3]), 0); break;
 			case "hold": Touch(w[1], 0, 0, Number(w[2])); break;
 			case "key": Key(w[1], w.Length > 2 ? Number(w[2]) : 0); break;
+			case "axis": UnityEngine.Input.SetAxis(string.Join(" ", w, 1, w.Length - 2), Number(w[w.Length - 1])); Engine.Step(); break;
+			case "click": UnityEngine.Input.ClickMouse(int.Parse(w[1])); Engine.Step(); break;
 			case "tilt": UnityEngine.Input.SetAcceleration(new Vector3(Number(w[1]), 0, 0)); break;
 			case "show": Show(); break;
 			case "prefs":
