@@ -44,6 +44,7 @@ public partial class GameOverControl : MonoBehaviour {
 			UpdateResults();
 			UpdateFonts();
 			SelectJohnImage();
+			SelectWeatherMedal();
 
 			if (GameControl.alertHighScore) {
 				ScaleScore();
@@ -142,6 +143,19 @@ public partial class GameOverControl : MonoBehaviour {
 		}
 
 		TotalCoins.GetComponent<tk2dTextMesh>().text = GameControl.totalCoins.ToString("n0");
+	}
+
+	//The run's weather earns its medal when its count reaches the limit the stats show; it is celebrated once
+	void SelectWeatherMedal () {
+		string[] medals = {"Day", "Night", "Snowy", "Rainy", "Cloudy", "Stormy", "Windy"};
+		int[] limits = {GameControl.weatherDayLimit, GameControl.weatherNightLimit, GameControl.weatherSnowyLimit, GameControl.weatherRainyLimit,
+			GameControl.weatherCloudyLimit, GameControl.weatherStormyLimit, GameControl.weatherWindyLimit};
+		int medal = GameControl.weatherType == 0 ? (GameControl.weatherNightMaskActive ? 1 : 0) : GameControl.weatherType + 1;
+
+		if (PlayerPrefs.GetInt("Weather" + medals[medal] + "Count") >= limits[medal] && PlayerPrefs.GetInt("Weather" + medals[medal] + "Celebration") == 0) {
+			celebrateWeather = medal;
+			celebrateWeatherMedal = true;
+		}
 	}
 
 	void SelectSharingText () {

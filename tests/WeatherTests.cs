@@ -56,7 +56,7 @@ public class WeatherTests : IClassFixture<ServersFixture>
 	static Session WithWeather(string weather)
 	{
 		Session s = new Session().Seed("Reset", 1).Seed("Reset2", 1).Seed("LanguageSelection", 1).Seed("Multiplier", 1)
-			.Seed("MissionRoyalSet1", 1).Seed("StoryRoyal", 1).Seed("AgeGate", 1);
+			.Seed("MissionRoyalSet1", 1).Seed("StoryRoyal", 1).Seed("AgeGate", 1).Seed("RoyalCastlePriceCount", 1).Seed("RoyalCastleLastPriceCount", 1);
 		System.IO.File.AppendAllText(s.PrefsFile, "string\tWeatherType\t\"" + weather + "\"\n");
 		return s.Start("--seed", "1");
 	}
@@ -95,5 +95,22 @@ public class WeatherTests : IClassFixture<ServersFixture>
 		Assert.Equal("MenuiPhone5", Engine.SceneName);
 		s.Type("wait 1", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/Stats/Button", "wait 1");
 		Assert.Contains("Stats/Medals/SnowyMedalCount: 1/10", s.Type("show"));
+	}
+
+	[Fact]
+	public void TheRunThatEarnsAWeatherMedalCelebratesItOnce()
+	{
+		using Session s = WithWeather("1");
+		PlayerPrefs.SetInt("WeatherSnowyCount", 9);
+		s.Type("wait 6", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/RoyalCastlePostal/ButtonPlay", "wait 5", "wait 8", "key d");
+		for (int i = 0; i < 100 && !GameOverControl.tagActive; i++) s.Type("wait 0.1");
+		Assert.Equal(1, PlayerPrefs.GetInt("WeatherSnowyCelebration"));
+		Assert.Contains("GameOverControl/PriceTagDescription: YOU WON THE SNOW MEDAL", s.Type("show"));
+		s.Type("tap GameOverControl/ButtonCloseTag", "wait 1");
+		Assert.True(GameOverControl.buttonsAreaActive);
+
+		s.Type("tap GameOverControl/ButtonRestart", "wait 3", "wait 8", "key d");
+		for (int i = 0; i < 100 && !GameOverControl.buttonsAreaActive; i++) s.Type("wait 0.1");
+		Assert.False(GameOverControl.tagActive);
 	}
 }
