@@ -122,12 +122,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		/// <summary>The first scene component of that type, or null (none is made).</summary>
-		public static T Find<T>() where T : Component
-		{
-			return (T)SceneObjects().Select(o => o.Existing(typeof(T))).FirstOrDefault(c => c != null);
-		}
-
 		/// <summary>The object's component of that type, or null (none is made).</summary>
 		public static T ComponentOf<T>(GameObject o) where T : Component { return (T)o.Existing(typeof(T)); }
 

@@ -252,8 +252,6 @@ namespace UnityEngine
 			set { localRot = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 
-		internal Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value.x, value.y, value.z); } }
-
 		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
 
 		public void Rotate(float xAngle, float yAngle, float zAngle)

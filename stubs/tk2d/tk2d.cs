@@ -31,8 +31,8 @@ public class tk2dSprite : tk2dBaseSprite { }
 
 public class tk2dAnimatedSprite : tk2dSprite, IAnimated
 {
-	/// <summary>How long every clip plays here (host setting): the clips' real lengths are art.</summary>
-	public static float ClipLength = 1f;
+	/// <summary>How long every clip plays here: the clips' real lengths are art.</summary>
+	const float ClipLength = 1f;
 
 	/// <summary>The clips that loop until the game stops or replaces them (a clip's wrap mode is art too): the
 	/// flying knight's, the barrel's and the power-up bubble's, which their scripts keep on while they watch
