@@ -134,6 +134,10 @@ public class GameOverTests
 		Assert.Contains("/Mission1: " + GameControl.missionRoyal04.Replace("\n", " / ") + Environment.NewLine, shown);
 		Assert.Contains("Multiplier: X2", shown);
 		Assert.DoesNotContain("GameOverControl", shown);
+
+		s.Type("tap PauseScreen(Clone)/Scores/Home/Button", "wait 6");
+		Assert.Equal("MenuiPhone5", Engine.SceneName);
+		Assert.Equal(GameControl.missionRoyal04, Engine.ComponentOf<tk2dTextMesh>(Engine.FindByPath("Menu/SelectStage/Missions/Mission1")).Shown);
 	}
 
 	[Fact]

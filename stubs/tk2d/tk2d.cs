@@ -82,7 +82,10 @@ public class tk2dFont : MonoBehaviour
 [Requires(typeof(MeshRenderer))]
 public class tk2dTextMesh : MonoBehaviour, IAnimated
 {
-	public string text { get; set; } = "";
+	string shownText = "";
+
+	/// <summary>The text to draw (none for null).</summary>
+	public string text { get { return shownText; } set { shownText = value ?? ""; } }
 	public Vector3 scale { get; set; } = new Vector3(1, 1, 1);
 	public Color color { get; set; } = Color.white;
 	public tk2dFontData font { get; set; }
