@@ -221,10 +221,10 @@ public class MainCamera : MonoBehaviour {
 			
 		}
 		
+		GameControl.UpdateMemoryVariables();
+		
 		GameControl.UpdateLanguageMissions();
 		GameControl.UpdateMissions();
-		
-		GameControl.UpdateMemoryVariables();
 		
 		LoadFonts();
 	}

@@ -21,13 +21,13 @@ public class InRunTests
 	static bool Shown(string path) { return Engine.FindByPath(path).renderer.enabled; }
 
 	/// <summary>Touches an alert's button, first moving John off it if he stands in front of it: his depth is the game's, the
-	/// alerts' (drawn over the run on the phone) is not known here.</summary>
-	static void TapAlert(Session s, string path)
+	/// alerts' (drawn over the run on the phone) is not known here. Gives what the tap printed.</summary>
+	static string TapAlert(Session s, string path)
 	{
 		Transform button = Engine.FindByPath(path).transform, john = Engine.FindByPath("John").transform;
 		for (int i = 0; i < 20 && Math.Abs(john.position.x - button.position.x) < 0.3f && Math.Abs(john.position.y - button.position.y) < 0.3f; i++)
 			s.Type(john.position.x < button.position.x ? "hold TouchLeftArea 0.1" : "hold TouchRightArea 0.1");
-		s.Type("tap " + path);
+		return s.Type("tap " + path);
 	}
 
 	[Fact]
@@ -79,7 +79,8 @@ public class InRunTests
 		using Session s = Running(("HeadStart", 2), ("SuperHeadStart", 1));
 		Assert.True(Game_Alerts.headStartActive && Game_Alerts.superHeadStartActive);
 		Assert.True(Shown("Alerts/HeadStart") && Shown("Alerts/SuperHeadStart"));
-		TapAlert(s, "Alerts/SuperHeadStart");
+		Assert.DoesNotContain("[exception]", TapAlert(s, "Alerts/SuperHeadStart"));
+		Assert.False(GameControl.powerUpActive);
 		Assert.True(GameControl.utilitySuperHeadStartActivate);
 		Assert.Equal(0, PlayerPrefs.GetInt("SuperHeadStart"));
 		Assert.Equal(1, PlayerPrefs.GetInt("SuperHeadStartUsageCount"));
@@ -88,7 +89,8 @@ public class InRunTests
 
 		using Session other = Running(("HeadStart", 2));
 		Assert.False(Game_Alerts.superHeadStartActive);
-		TapAlert(other, "Alerts/HeadStart");
+		Assert.DoesNotContain("[exception]", TapAlert(other, "Alerts/HeadStart"));
+		Assert.False(GameControl.powerUpActive);
 		Assert.True(GameControl.utilityHeadStartActivate);
 		Assert.Equal(1, PlayerPrefs.GetInt("HeadStart"));
 		Assert.Equal(1, GameControl.utilityHeadStartUsageCount);

@@ -184,6 +184,7 @@ public class MenuTests
 	public void StageCardsSelectAndPlayThroughTheLoaderIntoTheGame()
 	{
 		using Session s = AtMenu();
+		Assert.Contains("Missions/Mission1: COLLECT 50+ COINS", s.Type("show"));
 		Tap(s, Play);
 		Assert.Equal(1, GameControl.menuSection);
 		Assert.Contains("MetersToUnlock: 105,000MTS TO UNLOCK", s.Type("show"));
@@ -198,6 +199,9 @@ public class MenuTests
 		Assert.Contains("TextoBuble: DANGER! MOVE LEFT", s.Type("show"));
 		s.Type("wait 5");
 		Assert.Equal("Game1024", Engine.SceneName);
+
+		s.Start();
+		Assert.Contains("Missions/Mission1: COLLECT 50+ COINS", s.Type("wait 6", "show"));
 	}
 
 	[Fact]

@@ -268,13 +268,15 @@ namespace UnityEngine
 		}
 
 		/// <summary>A value the scene list gives a component as "Type(member=value)", as its Inspector holds it
-		/// (a collider that starts switched off, a Rigidbody without gravity).</summary>
+		/// (a collider that starts switched off, a Rigidbody without gravity); a Vector3 as "x y z".</summary>
 		static void Inspector(Component c, string assignment)
 		{
 			string[] kv = assignment.Split('=');
 			FieldInfo f = c.GetType().GetField(kv[0].Trim());
 			PropertyInfo p = c.GetType().GetProperty(kv[0].Trim());
-			object v = Convert.ChangeType(kv[1].Trim(), f != null ? f.FieldType : p.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
+			Type type = f != null ? f.FieldType : p.PropertyType;
+			float[] xyz = type == typeof(Vector3) ? kv[1].Trim().Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : null;
+			object v = xyz != null ? new Vector3(xyz[0], xyz[1], xyz[2]) : Convert.ChangeType(kv[1].Trim(), type, System.Globalization.CultureInfo.InvariantCulture);
 			if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
 		}
 
