@@ -275,8 +275,13 @@ namespace UnityEngine
 			FieldInfo f = c.GetType().GetField(kv[0].Trim());
 			PropertyInfo p = c.GetType().GetProperty(kv[0].Trim());
 			Type type = f != null ? f.FieldType : p.PropertyType;
-			float[] xyz = type == typeof(Vector3) ? kv[1].Trim().Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : null;
-			object v = xyz != null ? new Vector3(xyz[0], xyz[1], xyz[2]) : Convert.ChangeType(kv[1].Trim(), type, System.Globalization.CultureInfo.InvariantCulture);
+			object v;
+			if (type == typeof(Vector3))
+			{
+				float[] xyz = kv[1].Trim().Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+				v = new Vector3(xyz[0], xyz[1], xyz[2]);
+			}
+			else v = Convert.ChangeType(kv[1].Trim(), type, System.Globalization.CultureInfo.InvariantCulture);
 			if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
 		}
 
