@@ -173,7 +173,10 @@ public class Abanico_Left : MonoBehaviour
         collider.enabled = false;
         StagesSounds.enemy3_HitPlay = true;
 
-        abanicoLeftUpDestroy = true;
+        if (abanicoLeftUpActive == true)
+        {
+            abanicoLeftUpDestroy = true;
+        }
     }
 
     IEnumerator ActivateAbanicoLeftUp()
