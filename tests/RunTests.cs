@@ -191,6 +191,14 @@ public class RunTests
 		Assert.NotNull(Engine.FindByPath("BonusCoins(Clone)"));
 		Until(s, () => Engine.FindByPath("BonusCoins(Clone)") == null, 5);
 		Assert.True(GameControl.scoreCoins >= coins + 25);
+
+		// the small-phone build's bonus gives its coins too
+		using Session small = new Session().Seed("StoryRoyal", 1).Start("--seed", "1", "--screen", "480x320");
+		small.Type("wait 6", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "tap Menu/SelectStage/RoyalCastlePostal/ButtonPlay", "wait 8");
+		FollowCoins(small, () => GameControl.badgeCoinsCompleteCount == 1, 20);
+		coins = GameControl.scoreCoins;
+		Until(small, () => Engine.FindByPath("BonusCoins(Clone)") == null, 5);
+		Assert.True(GameControl.scoreCoins >= coins + 25);
 	}
 
 	[Fact]
