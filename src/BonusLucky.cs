@@ -18,7 +18,7 @@ public class BonusLucky : MonoBehaviour {
     switch (GameControl.deviceVersion) {
     case 0:			//Iphone 480x320
       coinFinalPosition = new Vector3(-0.75f, 0.475f, -2);
-      animationPosition = 0.83f;
+      animationPosition = 0.415f;
       break;
     case 1:			//Ipod and Tablet 1024x768
       coinFinalPosition = new Vector3(-1.5f, 0.95f, -2);
