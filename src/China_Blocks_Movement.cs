@@ -732,7 +732,7 @@ public class China_Blocks_Movement : MonoBehaviour {
 					break;
 				}
 				
-			}else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground){
+			}else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground && GameControl.scoreMeters <= GameControl.castleSecondChangeBackground * 2){
 				switch(Random.Range(0,5)){
 				case 0: GameControl.loadStageBackObjectsLimit = 4;
 					break;
@@ -747,7 +747,7 @@ public class China_Blocks_Movement : MonoBehaviour {
 				case 5: GameControl.loadStageBackObjectsLimit = 20;
 					break;
 				}
-			}else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground * 2){
+			}else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground * 2 && GameControl.scoreMeters <= GameControl.castleSecondChangeBackground * 3){
 				switch(Random.Range(0,7)){
 				case 0: GameControl.loadStageBackObjectsLimit = 4;
 					break;
@@ -766,7 +766,7 @@ public class China_Blocks_Movement : MonoBehaviour {
 				case 7: GameControl.loadStageBackObjectsLimit = 28;
 					break;
 				}		
-			}else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground * 3){
+			}else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground * 3 && GameControl.scoreMeters <= GameControl.castleSecondChangeBackground * 4){
 				switch(Random.Range(0,9)){
 				case 0: GameControl.loadStageBackObjectsLimit = 4;
 					break;
