@@ -1248,7 +1248,7 @@ public partial class Coins : MonoBehaviour
 					break;
 
 				case 7:
-					Coins.totalCoins = 41;
+					Coins.totalCoins = 42;
 
 					coin01.localPosition = new Vector3(coinMovement, (0 - coinLimit), coin01.localPosition.z);
 					coin02.localPosition = new Vector3(coinMovement, (coin01.localPosition.y - (startCoinsDistance2)), coin01.localPosition.z);
@@ -1324,6 +1324,7 @@ public partial class Coins : MonoBehaviour
 					coin14_Active_OneTime = true;
 					coin15_Active = true;
 					coin15_Active_OneTime = true;
+					coin16_Active = true;
 					coin16_Active_OneTime = true;
 					coin17_Active = true;
 					coin17_Active_OneTime = true;
