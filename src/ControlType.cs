@@ -385,6 +385,7 @@ public class ControlType : MonoBehaviour {
 			TouchTitle.GetComponent<tk2dTextMesh>().text = "Aanraken";
 			TouchTitle.GetComponent<tk2dTextMesh>().scale = new Vector3(0.5f, 0.5f, 0.5f);
 			TiltTitle.GetComponent<tk2dTextMesh>().text = "Kantelen";
+			TiltTitle.GetComponent<tk2dTextMesh>().scale = new Vector3(0.5f, 0.5f, 0.5f);
 			if(!GameControl.gamestickAvailable){
 				SelectControlTitle.GetComponent<tk2dTextMesh>().text = "Kies een besturingstype";
 				SelectControlTitle.GetComponent<tk2dTextMesh>().scale = new Vector3(0.5f, 0.5f, 0.5f);
