@@ -333,8 +333,7 @@ void Start ()
 {
 	// Each instance starts idle: no explosion pending, sound armed, power-up latch open. The Reset
 	// call at the end of Start stops any tween and clip and marks the right-up cannon slot free in
-	// GameControl. Like every Reset call, it also adds one to SkipDragonsCount when that mission
-	// flag is set.
+	// GameControl.
 	dragon = transform;
 	checkExplosion = false;
 	validateSound = true;
@@ -1465,6 +1464,7 @@ void Reset()
 	// Stopping the tween and the clip first leaves the dragon idle where it is. The GameControl
 	// writes then mark the right-up cannon slot free and clear its launch, initialize, ball and
 	// destroy flags, so a fresh launch can set them again.
+	bool skippedDragon = !checkExplosion && GameControl.cannon_Right_Up_Active;
 	iTween.Stop(gameObject);
 	dragonSprite.GetComponent<tk2dAnimatedSprite>().Stop();
 	GameControl.cannon_Ball_Right_Up = false;
@@ -1475,11 +1475,11 @@ void Reset()
 	// Reopens the power-up latch, so a sweet or cannon power-up can explode the next launch.
 	powerDestroy = true;
 	
-	// Every Reset call adds one to SkipDragonsCount while MissionChina12 is 1, whether the dragon
-	// exploded, finished its path or just started up. The count stops at 40, so from 39 it goes to
+	// A Reset call adds one to SkipDragonsCount while MissionChina12 is 1 only when a launched
+	// dragon finished its path without exploding. The count stops at 40, so from 39 it goes to
 	// 40 and then stays there. GetInt returns 0 for a missing key, so with no mission stored
 	// nothing is counted.
-	if(PlayerPrefs.GetInt("MissionChina12") == 1 && PlayerPrefs.GetInt("SkipDragonsCount") < 40)
+	if(skippedDragon && PlayerPrefs.GetInt("MissionChina12") == 1 && PlayerPrefs.GetInt("SkipDragonsCount") < 40)
 		PlayerPrefs.SetInt("SkipDragonsCount", PlayerPrefs.GetInt("SkipDragonsCount")+1);
 }
 

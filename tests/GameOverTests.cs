@@ -138,6 +138,12 @@ public class GameOverTests
 		s.Type("tap PauseScreen(Clone)/Scores/Home/Button", "wait 6");
 		Assert.Equal("MenuiPhone5", Engine.SceneName);
 		Assert.Equal(GameControl.missionRoyal04, Engine.ComponentOf<tk2dTextMesh>(Engine.FindByPath("Menu/SelectStage/Missions/Mission1")).Shown);
+
+		// the avoided-dragons mission counts no dragon at a Dragon's Temple run's start
+		using Session temple = new Session().Seed("StoryChina", 1).Seed("UnlockChina", 2).Seed("MissionChina12", 1).Start("--seed", "1");
+		temple.Type("wait 6", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "drag Menu/SelectStage/DragonsTemplePostal -300 0", "wait 1",
+			"tap Menu/SelectStage/DragonsTemplePostal/ButtonPlay", "wait 6");
+		Assert.Equal(0, PlayerPrefs.GetInt("SkipDragonsCount"));
 	}
 
 	[Fact]
