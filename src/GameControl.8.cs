@@ -137,7 +137,7 @@ public partial class GameControl : MonoBehaviour
 			missionChina29 = "CAE CON IMÁN DESPUÉS\nDE LOS 2,500 METROS\nSIN NINGÚN GOLPE";
 			missionChina30 = "MATA 8 ENEMIGOS CON\nSUPER PODER ANTES DE\nLOS 2,000 METROS";
 			missionChina31 = "JUEGA EN LA LLUVIA";
-			missionChina32 = "JUEGA EN LA LLUVIA CON\nJ. DEEP HIPSTER";
+			missionChina32 = "JUEGA EN CLIMA NUBLADO\nCON J. DEEP HIPSTER";
 		} else if (languageSelection == 3) {
 			// Royal
 			missionRoyal01 = "RÉCUPÉRER 50\nPIÈCES OU PLUS";
@@ -250,7 +250,7 @@ public partial class GameControl : MonoBehaviour
 			missionChina08 = "VERWENDE KANONENMANN\nMEHR ALS 8 SEKUNDEN";
 			missionChina09 = "VERWENDE 6\nBESCHLEUNIGER IN\nEINEM SPIEL";
 			missionChina10 = "FALLE 1.500 METER\nMIT KANONENMANN\n(" + PlayerPrefs.GetInt ("CannonMeters") + " VON 1.500)";
-			missionChina11 = "SAMMLE 50 MÜNZEN\nÜBER DEN LATERNEN\n(" + PlayerPrefs.GetInt ("CoinsTakenAboveBirds") + " VON 500)";
+			missionChina11 = "SAMMLE 500 MÜNZEN\nÜBER DEN LATERNEN\n(" + PlayerPrefs.GetInt ("CoinsTakenAboveBirds") + " VON 500)";
 			missionChina12 = "VERMEIDE 40 DRACHEN\n(" + PlayerPrefs.GetInt ("SkipDragonsCount") + " VON 40 FEINDEN)";
 			missionChina13 = "SAMMLE 250+ MÜNZEN\nOHNE POWERUPS\nIN EINEM SPIEL";
 			missionChina14 = "VERWENDE NACH 2.000\nMETERN WIEDERBELEBEN";
@@ -405,7 +405,7 @@ public partial class GameControl : MonoBehaviour
 			missionChina29 = "CAE CON IMÁN DESPUÉS D\n LOS 2.500 METROS SIN\nGOLPEAR NADA";
 			missionChina30 = "MATA A 8 ENEMIGOS CON\nSUPERPODER ANTES DE LOS\n2.000 METROS";
 			missionChina31 = "JUEGA EN LA LLUVIA";
-			missionChina32 = "JUEGA EN LA LLUVIA CON\nJ.DEEP HIPSTER";
+			missionChina32 = "JUEGA CON TIEMPO NUBLADO\nCON J.DEEP HIPSTER";
 		} else if (languageSelection == 7) {
 			// Royal
 			missionRoyal01 = "COLETAR 50+ MOEDAS";
@@ -612,7 +612,7 @@ public partial class GameControl : MonoBehaviour
 			missionRoyal01 = "50以上のコインを集める";
 			missionRoyal02 = "300メートル落下する";
 			missionRoyal03 = "3ゲームプレイする";
-			missionRoyal04 = "1ゲームでパワーアップを\n2つゲットする";
+			missionRoyal04 = "1ゲームでパワーアップを\n1つゲットする";
 			missionRoyal05 = "1,000ポイント獲得";
 			missionRoyal06 = "1回のゲームでスピ\nードアップを1つゲット";
 			missionRoyal07 = "「シールドパワー」\nで敵を攻撃";
@@ -709,7 +709,7 @@ public partial class GameControl : MonoBehaviour
 			missionRoyal31 = "밤에 플레이하기";
 			missionRoyal32 = "날씨 메달 획득하기";
 			// Ching
-			missionChina01 = "날씨 메달 획득하기";
+			missionChina01 = "한 게임에서 코인 500개\n이상 모으기";
 			missionChina02 = "최우선권 구매 후 사용하기";
 			missionChina03 = "한 게임에서 행운의 클로버\n능력으로 코인 110개 이상\n모으기";
 			missionChina04 = "한 게임에서 중국 로켓 20회\n피하기";
@@ -756,7 +756,7 @@ public partial class GameControl : MonoBehaviour
 			missionRoyal11 = "购买和使用复活";
 			missionRoyal12 = "通过600公尺并且没有使用\n加强能力";
 			missionRoyal13 = "用“网上店铺”里的任意加强\n能力来购买升级";
-			missionRoyal14 = "仅使用一个速度提升通过了\n힙스터와1,000 米";
+			missionRoyal14 = "仅使用一个速度提升通过了\n最初的1,000 米";
 			missionRoyal15 = "用睡眠之源收集70枚硬币\n(70个中还有" + PlayerPrefs.GetInt ("SweetCoinsCount") + "个剩余)";
 			missionRoyal16 = "使用护盾超过6秒";
 			missionRoyal17 = "躲避20个炮弹\n(20个中还有" + PlayerPrefs.GetInt ("SkipBulletsCount") + "个剩余)";
@@ -784,7 +784,7 @@ public partial class GameControl : MonoBehaviour
 			missionChina06 = "在300米内收集130 +硬币";
 			missionChina07 = "带着好看的胡须通过1500米";
 			missionChina08 = "使用加农炮人超过8秒";
-			missionChina09 = "在一场比赛中使用了6次加\n强能力";
+			missionChina09 = "在一场比赛中使用了6次速\n度提升";
 			missionChina10 = "使用加农炮人通过1500米\n(1500米中还有" + PlayerPrefs.GetInt ("CannonMeters") + "米剩余)";
 			missionChina11 = "在孔明灯上收集500个硬币\n(500个中还有" + PlayerPrefs.GetInt ("CoinsTakenAboveBirds") + "个剩余)";
 			missionChina12 = "避免40只恶龙\n(40只中还有" + PlayerPrefs.GetInt ("SkipDragonsCount") + "只剩余)";
