@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 public partial class GameControl : MonoBehaviour {
 	
@@ -225,6 +226,9 @@ public partial class GameControl : MonoBehaviour {
 			longitude = 0;
 			Input.location.Start();
 			yield return new WaitForSeconds(1f);
+			for(int wait = 0; wait < 20 && Input.location.isEnabledByUser && Input.location.status == LocationServiceStatus.Initializing; wait++) {
+				yield return new WaitForSeconds(1f);
+			}
 			if(!Input.location.isEnabledByUser || Input.location.status == LocationServiceStatus.Stopped || Input.location.status == LocationServiceStatus.Failed || Input.location.status == LocationServiceStatus.Initializing) {
 				PlayerPrefs.SetInt("LocationServices",0);
 				PlayerPrefs.SetString("WeatherType","0");
@@ -235,10 +239,10 @@ public partial class GameControl : MonoBehaviour {
 				latitude = Input.location.lastData.latitude;
 				longitude = Input.location.lastData.longitude;
 				if(PlayerPrefs.GetInt("LocationServicesGame") == 1 && latitude != 0 && longitude != 0 && Input.location.status == LocationServiceStatus.Running && Application.internetReachability != NetworkReachability.NotReachable) {
-						weatherLocationUrl = "http://www.weather-gateway.example/gps/proveedor1.php?lat=" + latitude + "&lon=" + longitude + "&token=" + token;
+						weatherLocationUrl = "http://www.weather-gateway.example/gps/proveedor1.php?lat=" + latitude.ToString(CultureInfo.InvariantCulture) + "&lon=" + longitude.ToString(CultureInfo.InvariantCulture) + "&token=" + token;
 						weatherLocationSite = new WWW(weatherLocationUrl);
 						yield return weatherLocationSite;
-						if (weatherLocationSite.isDone && weatherLocationSite.text != "error") {
+						if (string.IsNullOrEmpty(weatherLocationSite.error) && weatherLocationSite.text != "error") {
 							PlayerPrefs.SetString("WeatherType",weatherLocationSite.text);
 							Debug.Log("Download Complete " + latitude + " - " + longitude + " - " + weatherLocationSite.text);
 							MainCamera.message = MainCamera.message + "Download Complete " + latitude + " - " + longitude + " - " + weatherLocationSite.text + " / ";
@@ -263,12 +267,15 @@ public partial class GameControl : MonoBehaviour {
 			if (locationRequest.isDone && locationRequest.text != "error") { 
 				char delimiter = ";"[0];
 				string[] split = locationRequest.text.Split(delimiter);
+				if (split.Length < 2) {
+					yield break;
+				}
 				
 				string weatherLocationUrl = "http://www.weather-gateway.example/gps/proveedor1.php?lat=" + split[0] + "&lon=" + split[1] + "&token=YOUR_WEATHER_TOKEN";
 				WWW weatherLocationSite = new WWW(weatherLocationUrl);
 				yield return weatherLocationSite; 
 				
-				if (weatherLocationSite.isDone) {
+				if (string.IsNullOrEmpty(weatherLocationSite.error) && weatherLocationSite.text != "error") {
 					PlayerPrefs.SetString("WeatherType",weatherLocationSite.text);
 					
 				} else {

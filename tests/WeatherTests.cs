@@ -50,6 +50,9 @@ public class WeatherTests : IClassFixture<ServersFixture>
 
 		using Session offline = ThroughTheLoader("--web", web, "--location", "59.9,10.7", "--offline");
 		Assert.Equal("0", PlayerPrefs.GetString("WeatherType"));
+
+		using Session unreachable = ThroughTheLoader("--location", "59.9,10.7");
+		Assert.Equal("0", PlayerPrefs.GetString("WeatherType"));
 	}
 
 	/// <summary>A start whose earlier runs left this weather stored (and the first-run defaults written).</summary>

@@ -248,6 +248,10 @@ public class ControllerTests
 			Assert.Contains("GameStickLocationServices WeatherType 3", printed);
 			Assert.Equal("3", PlayerPrefs.GetString("WeatherType"));
 			Assert.Equal(3, GameControl.weatherType);
+
+			using Session offline = AtMenu(new[] { "--web", servers.Url, "--no-location", "--offline" }, ("LocationServicesLoaderFirstValidation", 1));
+			Assert.DoesNotContain("[exception]", offline.Type("key a", "wait 2", "key a", "wait 5"));
+			Assert.Equal("0", PlayerPrefs.GetString("WeatherType"));
 		}
 		finally { File.Delete(places); }
 	}
