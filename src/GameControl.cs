@@ -4,7 +4,7 @@ using System.Collections.Generic;
 public partial class GameControl : MonoBehaviour {
 
 	void Start () {
-		Screen.sleepTimeout = -2; //Set Sleep Timeout Forever
+		Screen.sleepTimeout = SleepTimeout.NeverSleep; //Set Sleep Timeout Forever
 		hideSplash = false; //Set Hide Splash Inactive
 		updateMissions = true; //Check Missions Once Level Starts
 		if(!gamestickAvailable) {
@@ -309,26 +309,26 @@ public partial class GameControl : MonoBehaviour {
 				particlesVelocity = Random.Range(0.25f, 0.05f);
 				weatherVelocity = 0.012f;
 			} else if(weatherType == 2) {
-				particlesDirection = Random.Range(-1, 1);
+				particlesDirection = Random.Range(-1f, 1f);
 				particlesVelocity = Random.Range(1.5f, 3.5f);
 				weatherVelocity = 0.05f;
 			} else if(weatherType == 3) {
-				particlesDirection = Random.Range(-1, 1);
+				particlesDirection = Random.Range(-1f, 1f);
 				particlesVelocity = Random.Range(0.25f, 0.5f);
 				weatherVelocity = 0.012f;
 			} else if(weatherType == 4) {
-				particlesDirection = Random.Range(-1, 1);
+				particlesDirection = Random.Range(-1f, 1f);
 				particlesVelocity = Random.Range(1f, 1.5f);
 				weatherVelocity = 0.05f;
 			} else if(weatherType == 5) {
-				particlesDirection = Random.Range(-1, 1);
+				particlesDirection = Random.Range(-1f, 1f);
 				particlesVelocity = Random.Range(1f, 2f);
 				weatherVelocity = 0.006f;
 			}
 			particlesWindyVelocity = Random.Range(0.5f, 1.5f);
 		} else if(deviceVersion == 1 || deviceVersion == 2){
 			if(weatherType == 1) { //Snow
-				particlesDirection = Random.Range(-1, 1);
+				particlesDirection = Random.Range(-1f, 1f);
 				particlesVelocity = Random.Range(0.5f, 1f);
 				weatherVelocity = 0.024f;
 			} else if(weatherType == 2) { //Rain
@@ -477,93 +477,93 @@ public partial class GameControl : MonoBehaviour {
 		PlayerPrefs.SetInt("TotalTargetCenterCastle", 0); //Reset Target Center Mission
 
 		//Flurry
-		if(score > 0 || score < 2000) { //#7 - Game Score
+		if(score >= 0 && score < 2000) { //#7 - Game Score
 			UpdateFlurry("GameScore","0-2000");
-		} else if(score >= 2000 || score < 4000) {
+		} else if(score >= 2000 && score < 4000) {
 			UpdateFlurry("GameScore","2000-4000");
-		} else if(score >= 4000 || score < 6000) {
+		} else if(score >= 4000 && score < 6000) {
 			UpdateFlurry("GameScore","4000-6000");
-		} else if(score >= 6000 || score < 8000) {
+		} else if(score >= 6000 && score < 8000) {
 			UpdateFlurry("GameScore","6000-8000");
-		} else if(score >= 8000 || score < 10000) {
+		} else if(score >= 8000 && score < 10000) {
 			UpdateFlurry("GameScore","8000-10000");
-		} else if(score >= 10000 || score < 15000) {
+		} else if(score >= 10000 && score < 15000) {
 			UpdateFlurry("GameScore","10000-15000");
-		} else if(score >= 15000 || score < 30000) {
+		} else if(score >= 15000 && score < 30000) {
 			UpdateFlurry("GameScore","15000-30000");
-		} else if(score >= 30000 || score < 60000) {
+		} else if(score >= 30000 && score < 60000) {
 			UpdateFlurry("GameScore","30000-60000");
-		} else if(score >= 60000 || score < 90000) {
+		} else if(score >= 60000 && score < 90000) {
 			UpdateFlurry("GameScore","60000-90000");
-		} else if(score >= 90000 || score < 120000) {
+		} else if(score >= 90000 && score < 120000) {
 			UpdateFlurry("GameScore","90000-120000");
-		} else if(score >= 120000 || score < 150000) {
+		} else if(score >= 120000 && score < 150000) {
 			UpdateFlurry("GameScore","120000-150000");
-		} else if(score >= 150000 || score < 180000) {
+		} else if(score >= 150000 && score < 180000) {
 			UpdateFlurry("GameScore","150000-180000");
-		} else if(score >= 180000 || score < 210000) {
+		} else if(score >= 180000 && score < 210000) {
 			UpdateFlurry("GameScore","180000-210000");
-		} else if(score >= 210000 || score < 260000) {
+		} else if(score >= 210000 && score < 260000) {
 			UpdateFlurry("GameScore","210000-260000");
-		} else if(score >= 260000 || score < 300000) {
+		} else if(score >= 260000 && score < 300000) {
 			UpdateFlurry("GameScore","260000-300000");
 		} else if(score >= 300000) {
 			UpdateFlurry("GameScore","300000+");
 		}
-		if(scoreCoins > 0 || scoreCoins < 50) { //#8 - Game Coins
+		if(scoreCoins >= 0 && scoreCoins < 50) { //#8 - Game Coins
 			UpdateFlurry("GameCoins","0-50");
-		} else if(scoreCoins >= 50 || scoreCoins < 100) {
+		} else if(scoreCoins >= 50 && scoreCoins < 100) {
 			UpdateFlurry("GameCoins","50-100");
-		} else if(scoreCoins >= 150 || scoreCoins < 200) {
+		} else if(scoreCoins >= 150 && scoreCoins < 200) {
 			UpdateFlurry("GameCoins","150-200");
-		} else if(scoreCoins >= 200 || scoreCoins < 250) {
+		} else if(scoreCoins >= 200 && scoreCoins < 250) {
 			UpdateFlurry("GameCoins","200-250");
-		} else if(scoreCoins >= 250 || scoreCoins < 300) {
+		} else if(scoreCoins >= 250 && scoreCoins < 300) {
 			UpdateFlurry("GameCoins","250-300");
-		} else if(scoreCoins >= 300 || scoreCoins < 400) {
+		} else if(scoreCoins >= 300 && scoreCoins < 400) {
 			UpdateFlurry("GameCoins","300-400");
-		} else if(scoreCoins >= 400 || scoreCoins < 500) {
+		} else if(scoreCoins >= 400 && scoreCoins < 500) {
 			UpdateFlurry("GameCoins","400-500");
-		} else if(scoreCoins >= 500 || scoreCoins < 750) {
+		} else if(scoreCoins >= 500 && scoreCoins < 750) {
 			UpdateFlurry("GameCoins","500-750");
-		} else if(scoreCoins >= 750 || scoreCoins < 1000) {
+		} else if(scoreCoins >= 750 && scoreCoins < 1000) {
 			UpdateFlurry("GameCoins","750-1000");
-		} else if(scoreCoins >= 1000 || scoreCoins < 1250) {
+		} else if(scoreCoins >= 1000 && scoreCoins < 1250) {
 			UpdateFlurry("GameCoins","1000-1250");
-		} else if(scoreCoins >= 1250 || scoreCoins < 1500) {
+		} else if(scoreCoins >= 1250 && scoreCoins < 1500) {
 			UpdateFlurry("GameCoins","1250-1500");
-		} else if(scoreCoins >= 1500 || scoreCoins < 1750) {
+		} else if(scoreCoins >= 1500 && scoreCoins < 1750) {
 			UpdateFlurry("GameCoins","1500-1750");
-		} else if(scoreCoins >= 1750 || scoreCoins < 2000) {
+		} else if(scoreCoins >= 1750 && scoreCoins < 2000) {
 			UpdateFlurry("GameCoins","1750-2000");
 		} else if(scoreCoins >= 2000) {
 			UpdateFlurry("GameCoins","2000+");
 		}
-		if(scoreMeters > 0 || scoreMeters < 300) { //#9 - Game Meters
+		if(scoreMeters >= 0 && scoreMeters < 300) { //#9 - Game Meters
 			UpdateFlurry("GameMeters","0-300");
-		} else if(scoreMeters >= 300 || scoreMeters < 500) {
+		} else if(scoreMeters >= 300 && scoreMeters < 500) {
 			UpdateFlurry("GameMeters","300-500");
-		} else if(scoreMeters >= 500 || scoreMeters < 750) {
+		} else if(scoreMeters >= 500 && scoreMeters < 750) {
 			UpdateFlurry("GameMeters","500-750");
-		} else if(scoreMeters >= 750 || scoreMeters < 1000) {
+		} else if(scoreMeters >= 750 && scoreMeters < 1000) {
 			UpdateFlurry("GameMeters","750-1000");
-		} else if(scoreMeters >= 1000 || scoreMeters < 1250) {
+		} else if(scoreMeters >= 1000 && scoreMeters < 1250) {
 			UpdateFlurry("GameMeters","1000-1250");
-		} else if(scoreMeters >= 1250 || scoreMeters < 1500) {
+		} else if(scoreMeters >= 1250 && scoreMeters < 1500) {
 			UpdateFlurry("GameMeters","1250-1500");
-		} else if(scoreMeters >= 1500 || scoreMeters < 1750) {
+		} else if(scoreMeters >= 1500 && scoreMeters < 1750) {
 			UpdateFlurry("GameMeters","1500-1750");
-		} else if(scoreMeters >= 1750 || scoreMeters < 2000) {
+		} else if(scoreMeters >= 1750 && scoreMeters < 2000) {
 			UpdateFlurry("GameMeters","1750-2000");
-		} else if(scoreMeters >= 2000 || scoreMeters < 2500) {
+		} else if(scoreMeters >= 2000 && scoreMeters < 2500) {
 			UpdateFlurry("GameMeters","2000-2500");
-		} else if(scoreMeters >= 2500 || scoreMeters < 3000) {
+		} else if(scoreMeters >= 2500 && scoreMeters < 3000) {
 			UpdateFlurry("GameMeters","2500-3000");
-		} else if(scoreMeters >= 3000 || scoreMeters < 3500) {
+		} else if(scoreMeters >= 3000 && scoreMeters < 3500) {
 			UpdateFlurry("GameMeters","3000-3500");
-		} else if(scoreMeters >= 3500 || scoreMeters < 4000) {
+		} else if(scoreMeters >= 3500 && scoreMeters < 4000) {
 			UpdateFlurry("GameMeters","3500-4000");
-		} else if(scoreMeters >= 4000 || scoreMeters < 4500) {
+		} else if(scoreMeters >= 4000 && scoreMeters < 4500) {
 			UpdateFlurry("GameMeters","4000-4500");
 		} else if(scoreMeters >= 4500) {
 			UpdateFlurry("GameMeters","4500+");
