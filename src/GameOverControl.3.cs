@@ -729,9 +729,9 @@ public partial class GameOverControl : MonoBehaviour {
 			weatherDayMedal="";
 			weatherDayMedalDescription="JE HEBT GEWONNEN DAG MEDAILLE";
 			weatherNightMedal="";
-			weatherNightMedalDescription="JE HEBT GEWONNEN SNEEUW MEDAILLE";
+			weatherNightMedalDescription="JE HEBT GEWONNEN NACHT MEDAILLE";
 			weatherSnowyMedal="";
-			weatherSnowyMedalDescription="JE HEBT GEWONNEN GEWONNEN MEDAILLE";
+			weatherSnowyMedalDescription="JE HEBT GEWONNEN SNEEUW MEDAILLE";
 			weatherRainyMedal="";
 			weatherRainyMedalDescription="JE HEBT GEWONNEN REGEN MEDAILLE";
 			weatherCloudyMedal="";
@@ -743,9 +743,9 @@ public partial class GameOverControl : MonoBehaviour {
 			if(GameControl.gamestickAvailable)
 			{
 				ButtonRestartText.GetComponent<tk2dTextMesh>().text = "HERSTART";
-				ButtonStoreText.GetComponent<tk2dTextMesh>().text = "ХРАНИТЕ";
+				ButtonStoreText.GetComponent<tk2dTextMesh>().text = "WINKEL";
 				ButtonHomeText.GetComponent<tk2dTextMesh>().text = "HUIS";
-				ButtonCloseTagText.GetComponent<tk2dTextMesh>().text = "ТО BLIJVEN";
+				ButtonCloseTagText.GetComponent<tk2dTextMesh>().text = "TO BLIJVEN";
 			}
 		}
 		else if(GameControl.languageSelection==10)//Japanese
