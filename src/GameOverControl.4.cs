@@ -150,8 +150,8 @@ public partial class GameOverControl : MonoBehaviour
 			facebookRainyText = " Eu alcancei " + GameControl.scoreMeters + " metros ensopado por causa da chuva no Sky Hero";
 			twitterRainyText = "Eu alcancei " + GameControl.scoreMeters + " metros ensopado por causa da chuva no @gamestudio #SkyHero - http://share.example";
 			
-			facebookCloudyText = " Eu alcancei " + GameControl.scoreMeters + " metros ensopado por causa da chuva no Sky Hero";
-			twitterCloudyText =  "Eu alcancei " + GameControl.scoreMeters + " metros ensopado por causa da chuva no @gamestudio #SkyHero - http://share.example";
+			facebookCloudyText = " Eu alcancei " + GameControl.scoreMeters + " metros, e onde está o sol no Sky Hero?";
+			twitterCloudyText =  "Eu alcancei " + GameControl.scoreMeters + " metros, e onde está o sol no @gamestudio? #SkyHero - http://share.example";
 			
 			facebookStormyText = "Eu alcancei " + GameControl.scoreMeters + " metros com um pouco de medo por causa dos trovões no Sky Hero";
 			twitterStormyText = "Eu alcancei " + GameControl.scoreMeters + " metros com um pouco de medo por causa dos trovões no @gamestudio #SkyHero - http://share.example";
