@@ -111,7 +111,7 @@ public class Game_Story : MonoBehaviour {
         {
             // Touch
             int i = 0;
-			while (i < Input.touchCount) {
+			while (i < Input.touchCount && ButtonNext.collider.enabled) {
 				RaycastHit hit;
 				Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
 				if (Input.GetTouch(i).phase == TouchPhase.Began)
@@ -150,6 +150,7 @@ public class Game_Story : MonoBehaviour {
 
     void StartGame()
     {
+        ButtonNext.collider.enabled = false;
         iTween.MoveTo(gameObject, iTween.Hash("y", 5, "easeType", "easeOutExpo", "delay", 0, "onComplete", "DestroyStory"));
         GameControl.gameBegin = true;
         StageBossMovement.startBossAnimation = true;
