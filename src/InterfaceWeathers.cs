@@ -221,13 +221,13 @@ public class InterfaceWeathers : MonoBehaviour {
 		if (GameControl.gameStart && !GameControl.gameFinished && !GameControl.gamePaused){
 			if (Moon.renderer && !GameControl.menuActive){
 				if (GameControl.weatherNightMaskActive){
-					if (Moon.position.y > moonLimitY){
+					if (Moon.position.y < moonLimitY){
 						Moon.position = new Vector3 (Moon.position.x, Moon.position.y + 0.0001f, Moon.position.z);
 					}
 				}
 				
 				if (!GameControl.weatherNightMaskActive){
-					if (Moon.position.y < -moonLimitY){
+					if (Moon.position.y > -moonLimitY){
 						Moon.position = new Vector3 (Moon.position.x, Moon.position.y - 0.0001f, Moon.position.z);
 					}
 				}	
@@ -723,7 +723,7 @@ public class InterfaceWeathers : MonoBehaviour {
 		}
 		
 		else if ((GameControl.weatherType == 2) || (GameControl.weatherType == 3) || (GameControl.weatherType == 4)){
-			if (GameControl.weatherNightMaskActive == true){
+			if (GameControl.weatherNightMaskActive == false){
 				switch (Random.Range (0, 2)){
 					case 0:
 						c.GetComponent<tk2dAnimatedSprite>().color = GameControl.weatherCloudColor;
@@ -735,7 +735,7 @@ public class InterfaceWeathers : MonoBehaviour {
 				}
 			}
 			
-			else if (GameControl.weatherNightMaskActive == false){
+			else if (GameControl.weatherNightMaskActive == true){
 				c.GetComponent<tk2dAnimatedSprite>().color = GameControl.weatherCloudColorNight;
 			}
 			
