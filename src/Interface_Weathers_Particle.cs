@@ -51,7 +51,7 @@ public class Interface_Weathers_Particle : MonoBehaviour
             {
                 particle.localPosition = new Vector3(
                 particle.localPosition.x + (GameControl.particlesDirection / 100),
-                particle.localPosition.y - (velocity / 2.0f),
+                particle.localPosition.y - (velocity * 2.0f),
                 particle.localPosition.z);
             }
             else if (localWeather == 4)
