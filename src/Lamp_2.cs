@@ -272,6 +272,8 @@ public class Lamp_2 : MonoBehaviour {
 		Lamp1.GetComponent<tk2dAnimatedSprite>().PlayFromFrame(Random.Range(0,19));
 		Lamp2.GetComponent<tk2dAnimatedSprite>().Play("Lamp_Animation");
 		Lamp2.GetComponent<tk2dAnimatedSprite>().PlayFromFrame(Random.Range(0,19));
+		Lamp3.GetComponent<tk2dAnimatedSprite>().Play("Lamp_Animation");
+		Lamp3.GetComponent<tk2dAnimatedSprite>().PlayFromFrame(Random.Range(0,19));
 		if(GameControl.deviceVersion5){
 			Lamp4.localPosition=new Vector3(-lampsLimits2Extra,-lampsLimits2y,Lamp3.localPosition.z);
 			Lamp4.GetComponent<tk2dAnimatedSprite>().Play("Lamp_Animation");
