@@ -138,6 +138,10 @@ public class LocationServices : MonoBehaviour {
 			// Start service before querying location
 			Input.location.Start();
 			yield return new WaitForSeconds(0.25f);
+			// Wait until the service has finished initializing
+			for (int wait = 0; wait < 20 && Input.location.isEnabledByUser && Input.location.status == LocationServiceStatus.Initializing; wait++) {
+				yield return new WaitForSeconds(0.25f);
+			}
 			// Check if the user has location service enabled
 			if (!Input.location.isEnabledByUser || Input.location.status == LocationServiceStatus.Stopped || Input.location.status == LocationServiceStatus.Failed || Input.location.status == LocationServiceStatus.Initializing) {
 				PlayerPrefs.SetInt("LocationServices", 0);
