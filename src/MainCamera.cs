@@ -718,7 +718,7 @@ public class MainCamera : MonoBehaviour {
 	public void OnAgeVerificationCriteriaMet(string message){
 		Debug.Log("[MainCamera1] OnAgeVerificationCriteriaMet message received");
 		
-		message="[MainCamera1] OnAgeVerificationCriteriaMet message received / ";
+		MainCamera.message+="[MainCamera1] OnAgeVerificationCriteriaMet message received / ";
 		
 			PlayerPrefs.SetInt("Telemetry",1);
 			PlayerPrefs.SetInt("AgeGate",1);
@@ -730,7 +730,7 @@ public class MainCamera : MonoBehaviour {
 		
 		Debug.Log("[MainCamera1] OnAgeVerificationCriteriaNotMet message received");
 		
-		message="[MainCamera1] OnAgeVerificationCriteriaNotMet message received / ";
+		MainCamera.message+="[MainCamera1] OnAgeVerificationCriteriaNotMet message received / ";
 		
 			PlayerPrefs.SetInt("Telemetry",0);
 			PlayerPrefs.SetInt("AgeGate",1);	
@@ -741,7 +741,7 @@ public class MainCamera : MonoBehaviour {
 	public void OnAgeVerificationPendingDialogDisplay(string message){
 		Debug.Log("[MainCamera1] OnAgeVerificationPendingDialogDisplay message received");
 		
-		message="[MainCamera1] OnAgeVerificationPendingDialogDisplay message received / ";
+		MainCamera.message+="[MainCamera1] OnAgeVerificationPendingDialogDisplay message received / ";
 		
 		showTerms=true;
 	}
