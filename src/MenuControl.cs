@@ -1355,6 +1355,7 @@ public class MenuControl : MonoBehaviour {
 	void AchievementsButtonPressed(){
 		if(GameControl.gamestickAvailable){
 			Home_AchievementsButtonGlow.renderer.enabled = true;
+			StartCoroutine(OpenAchievements());
 		}else{
 			GameControl.generalButtonPlay = true;
 			
@@ -1504,6 +1505,7 @@ public class MenuControl : MonoBehaviour {
 		
 		if(GameControl.gamestickAvailable){
 			EtceteraAndroid.showAlert(achievementsTitle, achievementsMessage, "Close");
+			yield break;
 		}
 		
 		yield return new WaitForSeconds (0.01f);
