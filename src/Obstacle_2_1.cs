@@ -225,7 +225,7 @@ public class Obstacle_2_1 : MonoBehaviour
 
         GetComponent<Collider>().enabled = true;
 
-        myTransform.position = new Vector3((Obstacle_1.myTransform.position.x + 2f) * Obstacle_1.childPosition, obstacleInitialPos, 
+        myTransform.position = new Vector3((Obstacle_2.myTransform.position.x + 2f) * Obstacle_2.childPosition, obstacleInitialPos, 
                                            myTransform.position.z);
     }
 }
