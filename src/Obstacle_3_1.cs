@@ -172,7 +172,7 @@ public class Obstacle_3_1 : MonoBehaviour {
 		myTransform.localRotation = Quaternion.identity;
 		GetComponent<Collider>().enabled=true;
 
-		myTransform.position = new Vector3((Obstacle_1.myTransform.position.x + 2) *Obstacle_1.childPosition, obstacleInitialPos, myTransform.position.z);
+		myTransform.position = new Vector3((Obstacle_3.myTransform.position.x + 2) *Obstacle_3.childPosition, obstacleInitialPos, myTransform.position.z);
 	}
 	
 
