@@ -1234,7 +1234,7 @@ public class RoyalCastleBlocksMovement : MonoBehaviour
 				}
 			}
 			//stage2
-			else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground){
+			else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground && GameControl.scoreMeters <= GameControl.castleSecondChangeBackground*2){
 				switch(Random.Range(0, 5)){
 				case 0:
 					GameControl.loadStageBackObjectsLimit = 4;
@@ -1257,7 +1257,7 @@ public class RoyalCastleBlocksMovement : MonoBehaviour
 				}
 			}
 			//stage3
-			else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground*2){
+			else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground*2 && GameControl.scoreMeters <= GameControl.castleSecondChangeBackground*3){
 				switch(Random.Range(0, 7)){
 				case 0:
 					GameControl.loadStageBackObjectsLimit = 4;
@@ -1286,7 +1286,7 @@ public class RoyalCastleBlocksMovement : MonoBehaviour
 				}
 			}
 			//stage4
-			else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground*3){
+			else if(GameControl.scoreMeters > GameControl.castleSecondChangeBackground*3 && GameControl.scoreMeters <= GameControl.castleSecondChangeBackground*4){
 				switch(Random.Range(0, 9)){
 				case 0:
 					GameControl.loadStageBackObjectsLimit = 4;
