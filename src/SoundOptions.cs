@@ -393,7 +393,7 @@ public class SoundOptions : MonoBehaviour
 		else if (GameControl.languageSelection == 7)
 		{
 			GeneralSoundTitle.GetComponent<tk2dTextMesh>().text = "música";	
-			GeneralSoundOnOff.GetComponent<tk2dTextMesh>().scale = new Vector3(0.5f, 0.5f, 0.5f);			
+			GeneralSoundTitle.GetComponent<tk2dTextMesh>().scale = new Vector3(0.5f, 0.5f, 0.5f);			
 			if (GameControl.buttonSoundOnOff == 1)
 			{
 				GeneralSoundOnOff.GetComponent<tk2dTextMesh>().text = "ativado";			
