@@ -239,7 +239,7 @@ public class StatsControl : MonoBehaviour
 				
 				else if (GameControl.selectedStage == 1)
 				{
-					PaperMissionsCount.GetComponent<tk2dTextMesh>().text = GameControl.chinaMissionsCompleted.ToString("f0") + "/30";
+					PaperMissionsCount.GetComponent<tk2dTextMesh>().text = GameControl.chinaMissionsCompleted.ToString("00") + "/30";
 				}
 				
 				else if (GameControl.selectedStage == 2)
@@ -257,7 +257,7 @@ public class StatsControl : MonoBehaviour
 				
 				else if (GameControl.selectedStage == 1)
 				{
-					PaperMissionsCount.GetComponent<tk2dTextMesh>().text = "0" + GameControl.chinaMissionsCompleted.ToString("f0") + "/30";
+					PaperMissionsCount.GetComponent<tk2dTextMesh>().text = GameControl.chinaMissionsCompleted.ToString("00") + "/30";
 				}
 				
 				else if (GameControl.selectedStage == 2)
