@@ -376,6 +376,9 @@ public class Lamp_3 : MonoBehaviour {
 		Lamp2.GetComponent<tk2dAnimatedSprite>().Play("Lamp_Animation");
 		Lamp2.GetComponent<tk2dAnimatedSprite>().PlayFromFrame(Random.Range(0, 19));
 		
+		Lamp3.GetComponent<tk2dAnimatedSprite>().Play("Lamp_Animation");
+		Lamp3.GetComponent<tk2dAnimatedSprite>().PlayFromFrame(Random.Range(0, 19));
+		
 		//DEVICE
 		if(GameControl.deviceVersion5 == true)
 		{
