@@ -173,7 +173,10 @@ public class Abanico_Right : MonoBehaviour
         collider.enabled = false;
         StagesSounds.enemy3_HitPlay = true;
  
-        abanicoRightUpDestroy = true;
+        if (abanicoRightUpActive == true)
+        {
+            abanicoRightUpDestroy = true;
+        }
     }
 
     IEnumerator ActivateAbanicoRightUp()
