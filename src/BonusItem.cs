@@ -4,7 +4,7 @@ public class BonusItem : MonoBehaviour {
 
   tk2dAnimatedSprite animSprite;
 
-  Transform bonusEnemies;
+  Transform bonusItem;
   Vector3 coinFinalPosition;
 
   float animationPosition;
@@ -12,7 +12,7 @@ public class BonusItem : MonoBehaviour {
 	
   void Start () {	
     animSprite = GetComponent<tk2dAnimatedSprite>();
-    bonusEnemies = transform;
+    bonusItem = transform;
 		
     playAnimation = true;			
 
@@ -41,13 +41,13 @@ public class BonusItem : MonoBehaviour {
   }
 
   void Update () {		
-    if (bonusEnemies.position.y < coinFinalPosition.y) {
-      bonusEnemies.position = Vector3.MoveTowards(bonusEnemies.position, new Vector3(coinFinalPosition.x, coinFinalPosition.y, coinFinalPosition.z - 0.01f), Time.deltaTime * (GameControl.initialVelocity * 1.5f));
+    if (bonusItem.position.y < coinFinalPosition.y) {
+      bonusItem.position = Vector3.MoveTowards(bonusItem.position, new Vector3(coinFinalPosition.x, coinFinalPosition.y, coinFinalPosition.z - 0.01f), Time.deltaTime * (GameControl.initialVelocity * 1.5f));
     } else if (!animSprite.Playing) {
       Destroy(gameObject);
     }
 
-    if(bonusEnemies.position.y > animationPosition && playAnimation) {
+    if(bonusItem.position.y > animationPosition && playAnimation) {
       animSprite.Play("CoinParticlesAnimation");
 
       GameControl.scoreBonus += 100;

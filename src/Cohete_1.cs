@@ -15,7 +15,7 @@ public class Cohete_1 : MonoBehaviour {
 
 	//Limites direccionales
 	private float coheteResetUpLimitY; //Limite para resetear el cohete
-	private float coheteDownMovementLimitX;
+	private float coheteShootLimitY;
 	private float coheteDownMovementLimitY; //Limite de caida del cohete
 
 	private float powerAnimationPosition;
@@ -35,25 +35,25 @@ public class Cohete_1 : MonoBehaviour {
 		if(GameControl.deviceVersion == 0){
 			coheteResetUpLimitY = 0.695f;
 			powerAnimationPosition = 0.075f;
-			coheteDownMovementLimitX = 0.7f;
+			coheteShootLimitY = 0.7f;
 			coheteDownMovementLimitY = -0.525f;
 			avoidObstacleLimit = 0.15f;
 		}else if(GameControl.deviceVersion == 1){
 			coheteResetUpLimitY = 1.39f;
 			powerAnimationPosition = 0.15f;
-			coheteDownMovementLimitX = 1.4f;
+			coheteShootLimitY = 1.4f;
 			coheteDownMovementLimitY = -1.05f;
 			avoidObstacleLimit = 0.3f;
 		}else if(GameControl.deviceVersion == 2){
 			coheteResetUpLimitY = 1.39f;
 			powerAnimationPosition = 0.15f;
-			coheteDownMovementLimitX = 1.4f;
+			coheteShootLimitY = 1.4f;
 			coheteDownMovementLimitY = -1.18f;
 			avoidObstacleLimit = 0.3f;
 		}else if(GameControl.deviceVersion == 3){
 			coheteResetUpLimitY = 2.78f;
 			powerAnimationPosition = 0.3f;
-			coheteDownMovementLimitX = 2.8f;
+			coheteShootLimitY = 2.8f;
 			coheteDownMovementLimitY = -2.36f;
 			avoidObstacleLimit = 0.6f;
 		}
@@ -129,7 +129,7 @@ public class Cohete_1 : MonoBehaviour {
 	}
 
 	void Shoot() {
-		iTween.MoveTo(this.gameObject,iTween.Hash("y",coheteDownMovementLimitX,"easeType","easeInSine","time", velocity));
+		iTween.MoveTo(this.gameObject,iTween.Hash("y",coheteShootLimitY,"easeType","easeInSine","time", velocity));
 		StagesSounds.enemy1_SoundPlay = true;
 	}
 

@@ -16,7 +16,7 @@ public class Cohete_2 : MonoBehaviour {
 
 	//Limites direccionales
 	private float coheteResetUpLimitY; //Limite para resetear el cohete
-	private float coheteDownMovementLimitX;
+	private float coheteShootLimitY;
 	private float coheteDownMovementLimitY; //Limite de caida del cohete
 
 	private float powerAnimationPosition;
@@ -41,7 +41,7 @@ public class Cohete_2 : MonoBehaviour {
 		if(GameControl.deviceVersion == 0){
 			coheteResetUpLimitY = 0.695f;
 			powerAnimationPosition = 0.075f;
-			coheteDownMovementLimitX = 0.7f;
+			coheteShootLimitY = 0.7f;
 			coheteDownMovementLimitY = -0.545f;
 			coheteDistance = 0.175f;
 			coheteShootDistance = 0.5f;
@@ -50,7 +50,7 @@ public class Cohete_2 : MonoBehaviour {
 		}else if(GameControl.deviceVersion == 1){
 			coheteResetUpLimitY = 1.39f;
 			powerAnimationPosition = 0.15f;
-			coheteDownMovementLimitX = 1.4f;
+			coheteShootLimitY = 1.4f;
 			coheteDownMovementLimitY = -1.09f;
 			coheteDistance = 0.35f;
 			coheteShootDistance = 1f;
@@ -59,7 +59,7 @@ public class Cohete_2 : MonoBehaviour {
 		}else if(GameControl.deviceVersion == 2){
 			coheteResetUpLimitY = 1.39f;
 			powerAnimationPosition = 0.15f;
-			coheteDownMovementLimitX = 1.4f;
+			coheteShootLimitY = 1.4f;
 			coheteDownMovementLimitY = -1.22f;
 			coheteDistance = 0.35f;
 			coheteShootDistance = 1f;
@@ -68,7 +68,7 @@ public class Cohete_2 : MonoBehaviour {
 		}else if(GameControl.deviceVersion == 3){
 			coheteResetUpLimitY = 2.78f;
 			powerAnimationPosition = 0.3f;
-			coheteDownMovementLimitX = 2.8f;
+			coheteShootLimitY = 2.8f;
 			coheteDownMovementLimitY = -2.44f;
 			coheteDistance = 0.7f;
 			coheteShootDistance = 2f;
@@ -173,11 +173,11 @@ public class Cohete_2 : MonoBehaviour {
 		switch (sideMovement)
 		{
 		case "left":
-			iTween.MoveTo(this.gameObject,iTween.Hash("x",myTransform.position.x - coheteShootDistance,"y",coheteDownMovementLimitX,"easeType","easeInSine","time", velocity));
+			iTween.MoveTo(this.gameObject,iTween.Hash("x",myTransform.position.x - coheteShootDistance,"y",coheteShootLimitY,"easeType","easeInSine","time", velocity));
 			break;
 
 		case "right":
-			iTween.MoveTo(this.gameObject,iTween.Hash("x",myTransform.position.x + coheteShootDistance,"y",coheteDownMovementLimitX,"easeType","easeInSine","time", velocity));
+			iTween.MoveTo(this.gameObject,iTween.Hash("x",myTransform.position.x + coheteShootDistance,"y",coheteShootLimitY,"easeType","easeInSine","time", velocity));
 			break;
 		}
 		StagesSounds.enemy1_SoundPlay = true;

@@ -357,7 +357,7 @@ public class Cannon_Right_Up : MonoBehaviour {
 public class BarrelLeft : MonoBehaviour {
 	
 	tk2dAnimatedSprite animSprite;
-	float leftBarrelInitialPosY, leftBarrelLimitX;
+	float leftBarrelInitialPosY, leftBarrelLimitY;
 	Vector2 leftBarrelForceY, leftBarrelForceX;
 	bool leftBarrelCheckExplosion;
 	public GameObject powerAnimation, bonusPoints;
@@ -372,14 +372,14 @@ public class BarrelLeft : MonoBehaviour {
 		if (GameControl.deviceVersion == 0) {
 			leftBarrelAreaX = 0.7f;
 			leftBarrelInitialPosY = -0.7f;
-			leftBarrelLimitX = 0.9f;
+			leftBarrelLimitY = 0.9f;
 			leftBarrelForceX = new Vector2 (0.5f, 2f);
 			leftBarrelForceY = new Vector2 (5.5f, 6.5f);
 		}
 		else if (GameControl.deviceVersion == 1 || GameControl.deviceVersion == 2) {
 			leftBarrelAreaX = 1.4f;
 			leftBarrelInitialPosY = -1.4f;
-			leftBarrelLimitX = 1.8f;
+			leftBarrelLimitY = 1.8f;
 			leftBarrelForceX = new Vector2 (1f, 4f);
 			leftBarrelForceY = new Vector2 (11f, 13f);
 			if (GameControl.deviceVersion5) {
@@ -389,7 +389,7 @@ public class BarrelLeft : MonoBehaviour {
 		else if (GameControl.deviceVersion == 3){
 			leftBarrelAreaX = 2.8f;
 			leftBarrelInitialPosY = -2.8f;
-			leftBarrelLimitX = 3.6f;
+			leftBarrelLimitY = 3.6f;
 			leftBarrelForceX = new Vector2 (2f, 8f);
 			leftBarrelForceY = new Vector2 (22f, 26f);
 		}
@@ -421,7 +421,7 @@ public class BarrelLeft : MonoBehaviour {
 				leftBarrel.Rotate(0f, 0f, 52 * Time.deltaTime);
 			}
 			
-			if(leftBarrel.localPosition.y < -(leftBarrelLimitX) || leftBarrel.localPosition.y > (leftBarrelLimitX)){
+			if(leftBarrel.localPosition.y < -(leftBarrelLimitY) || leftBarrel.localPosition.y > (leftBarrelLimitY)){
 				Reset();
 			}
 			
@@ -509,7 +509,7 @@ public class BarrelLeft : MonoBehaviour {
 public class BarrelRight : MonoBehaviour {
 	
 	tk2dAnimatedSprite animSprite;
-	float rightBarrelInitialPosY, rightBarrelLimitX;
+	float rightBarrelInitialPosY, rightBarrelLimitY;
 	Vector2 rightBarrelForceY, rightBarrelForceX;
 	bool rightBarrelCheckExplosion;
 	public GameObject powerAnimation, bonusPoints;
@@ -523,14 +523,14 @@ public class BarrelRight : MonoBehaviour {
 		if (GameControl.deviceVersion == 0) {
 			rightBarrelAreaX = 0.7f;
 			rightBarrelInitialPosY = -0.7f;
-			rightBarrelLimitX = 0.9f;
+			rightBarrelLimitY = 0.9f;
 			rightBarrelForceX = new Vector2 (0.5f, 2f);
 			rightBarrelForceY = new Vector2 (5.5f, 6.5f);
 		}
 		else if (GameControl.deviceVersion == 1 || GameControl.deviceVersion == 2) {
 			rightBarrelAreaX = 1.4f;
 			rightBarrelInitialPosY = -1.4f;
-			rightBarrelLimitX = 1.8f;
+			rightBarrelLimitY = 1.8f;
 			rightBarrelForceX = new Vector2 (1f, 4f);
 			rightBarrelForceY = new Vector2 (11f, 13f);
 			if (GameControl.deviceVersion5) {
@@ -540,7 +540,7 @@ public class BarrelRight : MonoBehaviour {
 		else if (GameControl.deviceVersion == 3){
 			rightBarrelAreaX = 2.8f;
 			rightBarrelInitialPosY = -2.8f;
-			rightBarrelLimitX = 3.6f;
+			rightBarrelLimitY = 3.6f;
 			rightBarrelForceX = new Vector2 (2f, 8f);
 			rightBarrelForceY = new Vector2 (22f, 26f);
 		}
@@ -570,7 +570,7 @@ public class BarrelRight : MonoBehaviour {
 				rightBarrel.Rotate(0f, 0f, 52*Time.deltaTime);	
 			}
 			
-			if(rightBarrel.localPosition.y < -(rightBarrelLimitX) || rightBarrel.localPosition.y > (rightBarrelLimitX)){
+			if(rightBarrel.localPosition.y < -(rightBarrelLimitY) || rightBarrel.localPosition.y > (rightBarrelLimitY)){
 				Reset();
 			}
 			if (rightBarrelCheckExplosion) {

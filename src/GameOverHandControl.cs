@@ -9,9 +9,9 @@ public class GameOverHandControl : MonoBehaviour
 	Transform leftHand;
 	float leftHandInitialPosX;
 	float leftHandInsidePosX;
-	float lefthandMission1PosX;
-	float lefthandMission2PosX;
-	float lefthandMission3PosX;
+	float lefthandMission1PosY;
+	float lefthandMission2PosY;
+	float lefthandMission3PosY;
 	float lefthandIncrementPosX;
 	float lefthandIncrementPosY;
 
@@ -23,9 +23,9 @@ public class GameOverHandControl : MonoBehaviour
 		{
 			leftHandInitialPosX = -1.25f;
 			leftHandInsidePosX = -0.835f;
-			lefthandMission1PosX = 0.42f;
-			lefthandMission2PosX = 0.225f;
-			lefthandMission3PosX = 0.03f;
+			lefthandMission1PosY = 0.42f;
+			lefthandMission2PosY = 0.225f;
+			lefthandMission3PosY = 0.03f;
 			lefthandIncrementPosX = 0.055f;
 			lefthandIncrementPosY = 0.075f;
 		}
@@ -33,9 +33,9 @@ public class GameOverHandControl : MonoBehaviour
 		{
 			leftHandInitialPosX = -2.5f;
 			leftHandInsidePosX = -1.67f;
-			lefthandMission1PosX = 0.84f;
-			lefthandMission2PosX = 0.45f;
-			lefthandMission3PosX = 0.06f;
+			lefthandMission1PosY = 0.84f;
+			lefthandMission2PosY = 0.45f;
+			lefthandMission3PosY = 0.06f;
 			lefthandIncrementPosX = 0.11f;
 			lefthandIncrementPosY = 0.15f;
 
@@ -48,9 +48,9 @@ public class GameOverHandControl : MonoBehaviour
 		{
 			leftHandInitialPosX = -5f;
 			leftHandInsidePosX = -3.34f;
-			lefthandMission1PosX = 1.68f;
-			lefthandMission2PosX = 0.9f;
-			lefthandMission3PosX = 0.12f;
+			lefthandMission1PosY = 1.68f;
+			lefthandMission2PosY = 0.9f;
+			lefthandMission3PosY = 0.12f;
 			lefthandIncrementPosX = 0.22f;
 			lefthandIncrementPosY = 0.3f;
 		}
@@ -65,7 +65,7 @@ public class GameOverHandControl : MonoBehaviour
 		{	
 			if(GameControl.checkMission1 == 1)
 			{
-				leftHand.localPosition = new Vector3(leftHandInitialPosX, lefthandMission1PosX, leftHand.localPosition.z);
+				leftHand.localPosition = new Vector3(leftHandInitialPosX, lefthandMission1PosY, leftHand.localPosition.z);
 
 				StartCoroutine(Check1());
 
@@ -74,7 +74,7 @@ public class GameOverHandControl : MonoBehaviour
 			}
 			else if(GameControl.checkMission2 == 1)
 			{
-				leftHand.localPosition = new Vector3(leftHandInitialPosX, lefthandMission2PosX, leftHand.localPosition.z);
+				leftHand.localPosition = new Vector3(leftHandInitialPosX, lefthandMission2PosY, leftHand.localPosition.z);
 
 				StartCoroutine(Check2());
 
@@ -83,7 +83,7 @@ public class GameOverHandControl : MonoBehaviour
 			}
 			else if(GameControl.checkMission3 == 1)
 			{
-				leftHand.localPosition = new Vector3(leftHandInitialPosX, lefthandMission3PosX, leftHand.localPosition.z);
+				leftHand.localPosition = new Vector3(leftHandInitialPosX, lefthandMission3PosY, leftHand.localPosition.z);
 
 				StartCoroutine(Check3());
 

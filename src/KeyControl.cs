@@ -1,27 +1,27 @@
 using UnityEngine;
 
 public class KeyControl : MonoBehaviour {
-	private int connnn = 1;
+	private int missionBatch = 1;
 
 	// Update is called once per frame
 	void Update () {
 		if (!GameControl.gamestickAvailable){
 			if (Input.GetKeyDown("m")) {
-				connnn+=3;
-				GameControl.missions[0] = connnn;
-				GameControl.missions[1] = connnn+1;
-				GameControl.missions[2] = connnn+2;
+				missionBatch+=3;
+				GameControl.missions[0] = missionBatch;
+				GameControl.missions[1] = missionBatch+1;
+				GameControl.missions[2] = missionBatch+2;
 				GameControl.updateNameMission1 = true;
 				GameControl.updateNameMission2 = true;
 				GameControl.updateNameMission3 = true;
 				
-				if (connnn>= 28 && GameControl.selectedStage == 0){
-					GameControl.selectedStage = 1; connnn = 1;
-				} else if (connnn>= 28 && GameControl.selectedStage == 1){
-					GameControl.selectedStage = 0; connnn = 1;	
+				if (missionBatch>= 28 && GameControl.selectedStage == 0){
+					GameControl.selectedStage = 1; missionBatch = 1;
+				} else if (missionBatch>= 28 && GameControl.selectedStage == 1){
+					GameControl.selectedStage = 0; missionBatch = 1;	
 				}
 				
-				Debug.Log("STAGE " + GameControl.selectedStage + " / BATCH " + connnn);
+				Debug.Log("STAGE " + GameControl.selectedStage + " / BATCH " + missionBatch);
 			}
 
 			if (Input.GetKey ("n")){
