@@ -1330,9 +1330,7 @@ void Update ()
 				// with equal chance. Each branch passes one of two side names to
 				// GameControl.HitEnemy2. Scoring happens on every handled collision, whichever
 				// explosion path ran.
-				int randomScore = Random.Range(0,2);
-								
-				switch(randomScore)
+				switch(Random.Range(0,2))
 				{
 					case 0: 
 						GameControl.HitEnemy2("Left");

@@ -247,13 +247,13 @@ public class Obstacle_3 : MonoBehaviour {
 
 		switch(GameControl.obstacle3RepetitionCount){
 			case 0:
-				myTransform.position = new Vector3((float)GameControl.obstacles[5], myTransform.position.y + (positionDown - positionUp) , myTransform.position.z);
+				myTransform.position = new Vector3(GameControl.obstacles[5], myTransform.position.y + (positionDown - positionUp) , myTransform.position.z);
 			break;
 			case 1:
-				myTransform.position = new Vector3((float)GameControl.obstacles[8], myTransform.position.y + (positionDown - positionUp) , myTransform.position.z);
+				myTransform.position = new Vector3(GameControl.obstacles[8], myTransform.position.y + (positionDown - positionUp) , myTransform.position.z);
 			break;
 			case 2:
-				myTransform.position = new Vector3((float)GameControl.obstacles[11], myTransform.position.y + (positionDown - positionUp) , myTransform.position.z);
+				myTransform.position = new Vector3(GameControl.obstacles[11], myTransform.position.y + (positionDown - positionUp) , myTransform.position.z);
 			break;
 		}
 		GameControl.obstacle3RepetitionCount++;
@@ -274,7 +274,7 @@ public class Obstacle_3 : MonoBehaviour {
 		birdRightFinalPos = Random.Range(birdsLimitX, 0.5f);
 		birdLeft.GetComponent<tk2dAnimatedSprite>().Stop();
 		birdRight.GetComponent<tk2dAnimatedSprite>().Stop();
-		myTransform.position = new Vector3((float)GameControl.obstacles[2], obstacleInitialPos, myTransform.position.z);
+		myTransform.position = new Vector3(GameControl.obstacles[2], obstacleInitialPos, myTransform.position.z);
 
 		UpdateObstacle();
 

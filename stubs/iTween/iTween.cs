@@ -136,8 +136,7 @@ public class iTween
 
 	static float Nearest(float from, float to)
 	{
-		float d = ((to - from) % 360 + 540) % 360 - 180;
-		return from + d;
+		return from + (((to - from) % 360 + 540) % 360 - 180);
 	}
 
 	void Step(float deltaTime)
@@ -148,8 +147,7 @@ public class iTween
 		float t = duration <= 0 ? 1 : Math.Min(1, (elapsed - delay) / duration);
 		if (kind == "shake")
 		{
-			float amount = 1 - t;
-			Current = t >= 1 ? from : from + new Vector3(Swing(to.x), Swing(to.y), Swing(to.z)) * amount;
+			Current = t >= 1 ? from : from + new Vector3(Swing(to.x), Swing(to.y), Swing(to.z)) * (1 - t);
 		}
 		else if (path != null && path.Length > 1)
 		{
