@@ -293,17 +293,17 @@ public partial class GameControl : MonoBehaviour {
 		}
 		
 		// CHINA HIGH SCORE		
-		string urlForCHSU = "http://www.scores-server.example/score/updateScores.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&stage=dragons&score=" + PlayerPrefs.GetInt("ChinaHighScore") + "&token=" + ScoreServerToken ;
+		string urlToUpdateChinaScores = "http://www.scores-server.example/score/updateScores.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&stage=dragons&score=" + PlayerPrefs.GetInt("ChinaHighScore") + "&token=" + ScoreServerToken ;
 		
-		Debug.Log(urlForCHSU.Replace(ScoreServerToken, "***"));
-		MainCamera.message += urlForCHSU.Replace(ScoreServerToken, "***") + " / ";
+		Debug.Log(urlToUpdateChinaScores.Replace(ScoreServerToken, "***"));
+		MainCamera.message += urlToUpdateChinaScores.Replace(ScoreServerToken, "***") + " / ";
 		
-		WWW wwwForCHSU = new WWW(urlForCHSU);
+		WWW wwwToUpdateChinaScores = new WWW(urlToUpdateChinaScores);
 		
 		// wait for the request to complete
-		yield return wwwForCHSU;
+		yield return wwwToUpdateChinaScores;
 		
-		if(wwwForCHSU.error == null)
+		if(wwwToUpdateChinaScores.error == null)
 		{
 			
 			Debug.Log("Dragons Highscore Updated In Database");

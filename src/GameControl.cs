@@ -246,14 +246,14 @@ public partial class GameControl : MonoBehaviour {
 			}
 
 			if(weatherRandom == true && (menuActive == true || gameActive == true)) { //Initialize Night Masking
-				int mysteryCounter = Random.Range(0, 3);
-				if(mysteryCounter == 0) {
+				int nightMaskRoll = Random.Range(0, 3);
+				if(nightMaskRoll == 0) {
 					weatherNightMaskActive = false;
-				} else if(mysteryCounter == 1) {
+				} else if(nightMaskRoll == 1) {
 					weatherNightMaskActive = true;
-				} else if(mysteryCounter == 2) {
+				} else if(nightMaskRoll == 2) {
 					weatherNightMaskActive = false;
-				} else if(mysteryCounter == 3) {
+				} else if(nightMaskRoll == 3) {
 					weatherNightMaskActive = true;
 				}
 			}

@@ -86,8 +86,8 @@ public partial class GameOverControl : MonoBehaviour {
 	public float metersBottomBarInit = 0.36969f; //metersBarBottom height for an empty bar (-0.09689441 * 0 + 0.36969)
 	public GameObject metersText;
 	public int metersToGoText;
-	public float val;
-	public float val2;
+	public float metersBarScale;
+	public float metersBottomBarPos;
 
 	// Weather Celebration
 	public int celebrateWeather = 0; //0 Day, 1 Night, 2 Snowy, 3 Rainy, 4 Cloudy, 5 Stormy, 6 Windy

@@ -350,25 +350,25 @@ public partial class GameOverControl : MonoBehaviour {
 		currentFinalIntervalMeters = (int) GameControl.pricesLimits[(interval)];
 		currentMetersForAnimation = GameControl.initialMeters;
 		
-		val = metersBarLongitude[0] + (((metersBarLongitude[1]-metersBarLongitude[0])
+		metersBarScale = metersBarLongitude[0] + (((metersBarLongitude[1]-metersBarLongitude[0])
 		/(currentFinalIntervalMeters-currentInitialIntervalMeters))*(currentMetersForAnimation-currentInitialIntervalMeters));
-		if (val > metersBarLimit) {
-			val = metersBarLimit;
+		if (metersBarScale > metersBarLimit) {
+			metersBarScale = metersBarLimit;
 		}
 		
 		//CAMERA FIXES FOR DIFFERENT SIZES *********************************************
-		val2 = 0;
+		metersBottomBarPos = 0;
 		
 		//960H
 		if (GameControl.deviceVersion == 0) {
-			val2 = (-0.09689441f * val + 0.36969f) / 2f;
+			metersBottomBarPos = (-0.09689441f * metersBarScale + 0.36969f) / 2f;
 		//960H or 768H
 		} else if (GameControl.deviceVersion == 1 || GameControl.deviceVersion == 2) {
-			val2 = (-0.09689441f * val + 0.36969f);
+			metersBottomBarPos = (-0.09689441f * metersBarScale + 0.36969f);
 		//1024H
 		} else if (GameControl.deviceVersion == 3) {
-			val2 = (-0.09689441f * val + 0.36969f);
-			val2 = val2 * 2;
+			metersBottomBarPos = (-0.09689441f * metersBarScale + 0.36969f);
+			metersBottomBarPos = metersBottomBarPos * 2;
 		}	
 		
 		
@@ -376,9 +376,9 @@ public partial class GameOverControl : MonoBehaviour {
 		
 		switch (state) {
 		case "Before":
-			metersBarMiddle.transform.localScale = new Vector3(metersBarMiddle.transform.localScale.x, val, metersBarMiddle.transform.localScale.z);
-			metersBarMiddleExtra.transform.localScale = new Vector3(metersBarMiddleExtra.transform.localScale.x, val, metersBarMiddleExtra.transform.localScale.z);
-			metersBarBottom.transform.localPosition = new Vector3(metersBarBottom.transform.localPosition.x, val2, metersBarBottom.transform.localPosition.z);
+			metersBarMiddle.transform.localScale = new Vector3(metersBarMiddle.transform.localScale.x, metersBarScale, metersBarMiddle.transform.localScale.z);
+			metersBarMiddleExtra.transform.localScale = new Vector3(metersBarMiddleExtra.transform.localScale.x, metersBarScale, metersBarMiddleExtra.transform.localScale.z);
+			metersBarBottom.transform.localPosition = new Vector3(metersBarBottom.transform.localPosition.x, metersBottomBarPos, metersBarBottom.transform.localPosition.z);
 			break;
 			
 		case "After":
@@ -558,25 +558,25 @@ public partial class GameOverControl : MonoBehaviour {
 			currentMetersForAnimation = GameControl.initialMeters + GameControl.scoreMeters;
 		}
 		
-		val = metersBarLongitude[0] + (((metersBarLongitude[1]-metersBarLongitude[0])
+		metersBarScale = metersBarLongitude[0] + (((metersBarLongitude[1]-metersBarLongitude[0])
 			/(currentFinalIntervalMeters-currentInitialIntervalMeters))*(currentMetersForAnimation-currentInitialIntervalMeters));
-		if (val > metersBarLimit) {
-			val = metersBarLimit;
+		if (metersBarScale > metersBarLimit) {
+			metersBarScale = metersBarLimit;
 		}
 			
 		//CAMERA FIXES FOR DIFFERENT SIZES *********************************************
-		val2 = 0;
+		metersBottomBarPos = 0;
 		
 		//960H
 		if (GameControl.deviceVersion == 0) {
-			val2 = (-0.09689441f * val + 0.36969f) / 2f;
+			metersBottomBarPos = (-0.09689441f * metersBarScale + 0.36969f) / 2f;
 		//960H or 768H
 		} else if (GameControl.deviceVersion == 1 || GameControl.deviceVersion == 2) {
-			val2 = (-0.09689441f * val + 0.36969f);
+			metersBottomBarPos = (-0.09689441f * metersBarScale + 0.36969f);
 		//1024H
 		} else if (GameControl.deviceVersion == 3) {
-			val2 = (-0.09689441f * val + 0.36969f);
-			val2 = val2 * 2;
+			metersBottomBarPos = (-0.09689441f * metersBarScale + 0.36969f);
+			metersBottomBarPos = metersBottomBarPos * 2;
 		}
 		
 		
@@ -584,13 +584,13 @@ public partial class GameOverControl : MonoBehaviour {
 		
 		switch (state) {
 		case "Before":
-			iTween.ScaleTo(metersBarMiddleExtra, iTween.Hash("y", val, "time", 1, "onComplete", "NewPriceAvailable", "onCompleteTarget", this.gameObject));
-			iTween.MoveTo(metersBarBottom, iTween.Hash("y", val2, "time", 1, "islocal", true));
+			iTween.ScaleTo(metersBarMiddleExtra, iTween.Hash("y", metersBarScale, "time", 1, "onComplete", "NewPriceAvailable", "onCompleteTarget", this.gameObject));
+			iTween.MoveTo(metersBarBottom, iTween.Hash("y", metersBottomBarPos, "time", 1, "islocal", true));
 			break;
 			
 		case "After":
-			iTween.ScaleTo(metersBarMiddleExtra, iTween.Hash("y", val, "delay", 1, "time", 1, "onComplete", "NewPriceAvailable", "onCompleteTarget", this.gameObject));
-			iTween.MoveTo(metersBarBottom, iTween.Hash("y", val2, "delay", 1, "time", 1, "islocal", true));
+			iTween.ScaleTo(metersBarMiddleExtra, iTween.Hash("y", metersBarScale, "delay", 1, "time", 1, "onComplete", "NewPriceAvailable", "onCompleteTarget", this.gameObject));
+			iTween.MoveTo(metersBarBottom, iTween.Hash("y", metersBottomBarPos, "delay", 1, "time", 1, "islocal", true));
 			break;
 		}
 		
