@@ -16,7 +16,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			if(www.text is string)
 			{
-				string text = www.text as string;
+				string text = www.text;
 				
 				if(text.StartsWith("access_token=") == true) 
 				{
@@ -160,7 +160,7 @@ public partial class GameControl : MonoBehaviour {
 		
 		if(facebookFriendsAvailable > 0)
 		{
-			facebookScoreToBeat = int.Parse(facebookFriendScore[facebookFriendsAvailable - 1].ToString());
+			facebookScoreToBeat = facebookFriendScore[facebookFriendsAvailable - 1];
 		}
 		
 		Debug.Log("Facebook Friends To Compete: " + facebookFriendsAvailable + " Score to Beat: " + facebookScoreToBeat);

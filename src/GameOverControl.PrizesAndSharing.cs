@@ -129,7 +129,7 @@ public partial class GameOverControl : MonoBehaviour {
 	}
 
 	private void UpdateMetersText(int prizeMetersToGo, string prizeName, Color color, string state){
-		if(GameControl.initialMeters + GameControl.scoreMeters > (int)GameControl.pricesLimits[GameControl.stageLastInterval]){
+		if(GameControl.initialMeters + GameControl.scoreMeters > GameControl.pricesLimits[GameControl.stageLastInterval]){
 			metersToGoText = 0;
 		}else{
 			metersToGoText = prizeMetersToGo - (GameControl.initialMeters + GameControl.scoreMeters);

@@ -346,8 +346,8 @@ public partial class GameOverControl : MonoBehaviour {
 	}
 	
 	void AnimateInitialMetersBarSize (string state, int interval) {
-		currentInitialIntervalMeters = (int) GameControl.pricesLimits[(interval-1)];
-		currentFinalIntervalMeters = (int) GameControl.pricesLimits[(interval)];
+		currentInitialIntervalMeters = GameControl.pricesLimits[(interval-1)];
+		currentFinalIntervalMeters = GameControl.pricesLimits[(interval)];
 		currentMetersForAnimation = GameControl.initialMeters;
 		
 		metersBarScale = metersBarLongitude[0] + (((metersBarLongitude[1]-metersBarLongitude[0])
@@ -395,105 +395,105 @@ public partial class GameOverControl : MonoBehaviour {
 		if (GameControl.stageLastInterval == 1) {
 			if (GameControl.selectedStage == 0) {
 				if (GameControl.powerUpShieldUnlocked <= 1) {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], shieldPowerName, GameControl.colorShield, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], shieldPowerName, GameControl.colorShield, state);
 				} else {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
 				}
 			} else if (GameControl.selectedStage == 1) {
 				if (GameControl.powerUpLuckyUnlocked <= 1) {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], luckyPowerName, GameControl.colorLucky, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], luckyPowerName, GameControl.colorLucky, state);
 				} else {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
 				}
 			}
 		}
 		
 		//STAGE 1.2 ****************************************************
 		if (GameControl.stageLastInterval == 2) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
 		}
 		
 		//STAGE 1.3 ****************************************************
 		if (GameControl.stageLastInterval == 3) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
 		}
 		
 		//STAGE 1.4 ****************************************************
 		if (GameControl.stageLastInterval == 4) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
 		}
 		
 		//STAGE 2.1 ****************************************************
 		if (GameControl.stageLastInterval == 5) {
 			if (GameControl.selectedStage == 0) {
 				if (GameControl.powerUpSweetUnlocked <= 1) {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], sweetPowerName, GameControl.colorSweet, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], sweetPowerName, GameControl.colorSweet, state);
 				} else {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
 				}
 			} else if (GameControl.selectedStage == 1) {
 				if (GameControl.powerUpSuperUnlocked <= 1) {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], superPowerName, GameControl.colorSuper, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], superPowerName, GameControl.colorSuper, state);
 				} else {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
 				}
 			}
 		}
 		
 		//STAGE 2.2 ****************************************************
 		if (GameControl.stageLastInterval == 6) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
 		}
 		
 		//STAGE 2.3 ****************************************************
 		if (GameControl.stageLastInterval == 7) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
 		}
 		
 		//STAGE 2.4 ****************************************************
 		if (GameControl.stageLastInterval == 8) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
 		}
 		
 		//STAGE 3.1 ****************************************************
 		if (GameControl.stageLastInterval == 9) {
 			if (GameControl.selectedStage == 0) {
 				if (GameControl.powerUpCannonUnlocked <= 1) {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], cannonPowerName, GameControl.colorCannon, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], cannonPowerName, GameControl.colorCannon, state);
 				} else {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
 				}
 			} else if (GameControl.selectedStage == 1) {
 				if (GameControl.powerUpMagnetUnlocked <= 1) {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], magnetPowerName, GameControl.colorMagnet, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], magnetPowerName, GameControl.colorMagnet, state);
 				} else {
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
 				}
 			}
 		}
 		
 		//STAGE 3.2 ****************************************************
 		if (GameControl.stageLastInterval == 10) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
 		}
 		
 		//STAGE 3.3 ****************************************************
 		if (GameControl.stageLastInterval == 11) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle1, Color.yellow, state);
 		}
 		
 		//STAGE 3.4 ****************************************************
 		if (GameControl.stageLastInterval == 12) {
-			UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
+			UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
 		}
 		
 		//STAGE 4.1 ****************************************************
 		//GIFT: SACRED RUINS
 		if (GameControl.stageLastInterval == 13) {
 			if (GameControl.selectedStage == 0) {
-				UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], dragonsTempleName, Color.red, state);
+				UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], dragonsTempleName, Color.red, state);
 			} else if (GameControl.selectedStage == 1) {
-				UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
+				UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
 			}
 		}
 		
@@ -503,31 +503,31 @@ public partial class GameOverControl : MonoBehaviour {
 			if (GameControl.selectedStage == 0) {
 				switch (PlayerPrefs.GetInt("PrizeRoyalCastle")) {
 				case 0:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
 					break;
 				case 1:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
 					break;
 				case 2:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], superHeadStartText, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], superHeadStartText, Color.yellow, state);
 					break;
 				case 3:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
 					break;
 				}
 			} else if (GameControl.selectedStage == 1) {
 				switch (PlayerPrefs.GetInt("PrizeDragonsTemple")) {
 				case 0:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], packOfCoinsTitle2, Color.yellow, state);
 					break;
 				case 1:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], headStartText, Color.yellow, state);
 					break;
 				case 2:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], superHeadStartText, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], superHeadStartText, Color.yellow, state);
 					break;
 				case 3:
-					UpdateMetersText((int) GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
+					UpdateMetersText(GameControl.pricesLimits[GameControl.stageCurrentInterval], reviveText, Color.yellow, state);
 					break;
 				}
 			}
@@ -541,11 +541,11 @@ public partial class GameOverControl : MonoBehaviour {
 		//CURRENT ANIMATION
 		metersBarBottom.GetComponent<Renderer>().enabled = true;
 		
-		currentInitialIntervalMeters = (int) GameControl.pricesLimits[(interval-1)];
-		currentFinalIntervalMeters = (int) GameControl.pricesLimits[(interval)];
+		currentInitialIntervalMeters = GameControl.pricesLimits[(interval-1)];
+		currentFinalIntervalMeters = GameControl.pricesLimits[(interval)];
 		//in case of non default circunstances
-		if ((GameControl.initialMeters + GameControl.scoreMeters) > ((int) GameControl.pricesLimits[(interval)])) {
-			currentMetersForAnimation = (int) GameControl.pricesLimits[(interval)];
+		if ((GameControl.initialMeters + GameControl.scoreMeters) > (GameControl.pricesLimits[(interval)])) {
+			currentMetersForAnimation = GameControl.pricesLimits[(interval)];
 			//the meters passed this interval's limit: the next interval is reached and its price is given
 			if (GameControl.selectedStage == 0) {
 				PlayerPrefs.SetInt("RoyalCastlePriceCount", interval + 1);

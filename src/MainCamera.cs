@@ -200,7 +200,7 @@ public class MainCamera : MonoBehaviour {
 		GameControl.pricesLimits.Add(81000);
 		GameControl.pricesLimits.Add(105000);
 		
-		int addNumber=(int) GameControl.pricesLimits[13];
+		int addNumber=GameControl.pricesLimits[13];
 		
 		GameControl.minIncrement=8000;
 		GameControl.maxIncrement=16000;

@@ -472,7 +472,7 @@ public class MenuControl : MonoBehaviour {
 		
 		// menu postals variables
 		if(GameControl.chinaAvailable != 2){
-			dragonsMeters = (int)GameControl.pricesLimits[13] - PlayerPrefs.GetInt("RoyalTotalMeters");
+			dragonsMeters = GameControl.pricesLimits[13] - PlayerPrefs.GetInt("RoyalTotalMeters");
 		}else{ // enable if dragons is unlocked at start
 			// Disable Meters To Unlock Text
 			SelectStage_DragonsTempleMetersToUnlock.renderer.enabled = false;
