@@ -239,9 +239,9 @@ public partial class StoreControl : MonoBehaviour
 		Debug.Log("IAP No Internet");
 	}
 	
-	private void ValidateMemoriesPurchase(string utility)
+	private void ValidateMemoriesPurchase(string memory)
 	{
-		switch(utility)
+		switch(memory)
 		{	
 		case "memories1":
 			if(GameControl.memoriesOne == 0)
@@ -418,7 +418,7 @@ public partial class StoreControl : MonoBehaviour
 		UpdateMemories();
 	}
 	
-	private IEnumerator GiftCelebration(int coinsToSubstract, string network)
+	private IEnumerator GiftCelebration(int giftCoins, string network)
 	{
 		yield return new WaitForSeconds(0.01f);
 		switch(network)
@@ -429,14 +429,14 @@ public partial class StoreControl : MonoBehaviour
 		case "facebook":
 			Application.OpenURL("https://www.facebook.com/examplegame");
 			yield return new WaitForSeconds(0.1f);
-			PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + coinsToSubstract);
+			PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + giftCoins);
 			TotalCoins.GetComponent<tk2dTextMesh>().text = PlayerPrefs.GetInt("TotalCoins").ToString("n0");
 			TotalCoins.GetComponent<tk2dTextMesh>().Commit();
 			break;
 		case "twitter":
 			Application.OpenURL("https://twitter.com/ExampleGame");
 			yield return new WaitForSeconds(0.1f);
-			PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + coinsToSubstract);
+			PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + giftCoins);
 			TotalCoins.GetComponent<tk2dTextMesh>().text = PlayerPrefs.GetInt("TotalCoins").ToString("n0");
 			TotalCoins.GetComponent<tk2dTextMesh>().Commit();
 			break;
