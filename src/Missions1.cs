@@ -26,7 +26,7 @@ public class Missions1 : MonoBehaviour
     {
         if(GameControl.selectedStage == 0)
         {
-            switch((int)GameControl.missions[0])
+            switch(GameControl.missions[0])
             {
                 case 0:
                     textMesh.text = String.Empty; // Missions - Select and Game
@@ -65,7 +65,7 @@ public class Missions1 : MonoBehaviour
         }
         else if(GameControl.selectedStage == 1)
         {
-            switch((int)GameControl.missions[0])
+            switch(GameControl.missions[0])
             {
                 case 0:
                     textMesh.text = String.Empty; // Missions - Select and Game

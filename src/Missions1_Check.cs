@@ -11,7 +11,7 @@ public class Missions1_Check : MonoBehaviour
 
         if(GameControl.selectedStage == 0)
         {
-            switch((int)GameControl.missions[0])
+            switch(GameControl.missions[0])
             {
                 case 0:
                     animSprite.Play("Empty"); // Missions - Select and Game
@@ -80,7 +80,7 @@ public class Missions1_Check : MonoBehaviour
         }
         else if(GameControl.selectedStage == 1)
         {
-            switch((int)GameControl.missions[0])
+            switch(GameControl.missions[0])
             {
                 case 0:
                     animSprite.Play("Empty"); // Missions - Select and Game

@@ -28,7 +28,7 @@ public class Missions1_Checked : MonoBehaviour
     {
         if(GameControl.selectedStage == 0)
         {
-            switch((int)GameControl.missions[0])
+            switch(GameControl.missions[0])
             {
                 case 0:
                     animSprite.Play("Empty"); // Missions - Select and Game
@@ -193,7 +193,7 @@ public class Missions1_Checked : MonoBehaviour
         }
         else if(GameControl.selectedStage == 1)
         {
-            switch((int)GameControl.missions[0])
+            switch(GameControl.missions[0])
             {
                 case 0:
                     animSprite.Play("Check_Empty"); // Missions - Select and Game

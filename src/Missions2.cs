@@ -24,7 +24,7 @@ public class Missions2 : MonoBehaviour {
 	private void UpdateMission() {
 
 		if (GameControl.selectedStage == 0) {
-			switch((int)GameControl.missions[1]){ 
+			switch(GameControl.missions[1]){ 
 				case 0 : textMesh.text = string.Empty; break;
 				case 2 : textMesh.text = GameControl.missionRoyal02; break;
 				case 5 : textMesh.text = GameControl.missionRoyal05; break;
@@ -42,7 +42,7 @@ public class Missions2 : MonoBehaviour {
 		}
 		
 		if (GameControl.selectedStage == 1) {
-			switch((int)GameControl.missions[1]){ 
+			switch(GameControl.missions[1]){ 
 			case 27 : break;
 			case 28 : break;
 				case 0 : textMesh.text = string.Empty; break;

@@ -10,7 +10,7 @@ public class Missions2_Check : MonoBehaviour {
 		animSprite = GetComponent<tk2dAnimatedSprite>();
 
 		if (GameControl.selectedStage == 0) {
-			switch((int)GameControl.missions[1]){ 
+			switch(GameControl.missions[1]){ 
 				case 0 : animSprite.Play("Empty"); break;
 				case 2 : if (PlayerPrefs.GetInt("MissionRoyal02") == 2) { animSprite.Play("Check"); } break;
 				case 5 : if (PlayerPrefs.GetInt("MissionRoyal05") == 2) { animSprite.Play("Check"); } break;
@@ -28,7 +28,7 @@ public class Missions2_Check : MonoBehaviour {
 		}
 		
 		if (GameControl.selectedStage == 1) {
-			switch((int)GameControl.missions[1]){ 
+			switch(GameControl.missions[1]){ 
 			case 27 : break;
 			case 28 : break;
 				case 0 : animSprite.Play("Empty"); break;

@@ -26,7 +26,7 @@ public class Missions2_Checked : MonoBehaviour {
 	private void SelectCheckMission() {
 
 		if (GameControl.selectedStage == 0) {
-			switch((int)GameControl.missions[1]){ 
+			switch(GameControl.missions[1]){ 
 				case 0 : animSprite.Play("Empty"); break;
 				
 				case 2 : 
@@ -140,7 +140,7 @@ public class Missions2_Checked : MonoBehaviour {
 		
 		
 		if (GameControl.selectedStage == 1) {
-			switch((int)GameControl.missions[1]){ 
+			switch(GameControl.missions[1]){ 
 				case 27 : break;
 				case 28 : break;
 				case 0 : animSprite.Play("Check_Empty"); break;

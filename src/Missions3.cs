@@ -22,7 +22,7 @@ public class Missions3 : MonoBehaviour {
 	private void UpdateMission() {
 		
 		if (GameControl.selectedStage == 0) {
-			switch((int)GameControl.missions[2]){ 
+			switch(GameControl.missions[2]){ 
 				case 0 : textMesh.text = string.Empty; break;
 				case 3 : textMesh.text = GameControl.missionRoyal03; break;
 				case 6 : textMesh.text = GameControl.missionRoyal06; break;
@@ -38,7 +38,7 @@ public class Missions3 : MonoBehaviour {
 		}
 		
 		if (GameControl.selectedStage == 1) {
-			switch((int)GameControl.missions[2]){ 
+			switch(GameControl.missions[2]){ 
 				case 0 : textMesh.text = string.Empty; break;
 				case 3 : textMesh.text = GameControl.missionChina03; break;
 				case 6 : textMesh.text = GameControl.missionChina06; break;

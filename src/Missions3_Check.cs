@@ -11,7 +11,7 @@ public class Missions3_Check : MonoBehaviour {
 
 		if (GameControl.selectedStage == 0) {
 
-			switch((int)GameControl.missions[2]){ 
+			switch(GameControl.missions[2]){ 
 				case 0 : animSprite.Play("Empty"); break;
 				case 3 : if (PlayerPrefs.GetInt("MissionRoyal03") == 2) { animSprite.Play("Check"); } break;
 				case 6 : if (PlayerPrefs.GetInt("MissionRoyal06") == 2) { animSprite.Play("Check"); } break;
@@ -28,7 +28,7 @@ public class Missions3_Check : MonoBehaviour {
 		
 		if (GameControl.selectedStage == 1) {
 
-			switch((int)GameControl.missions[2]){ 
+			switch(GameControl.missions[2]){ 
 				case 0 : animSprite.Play("Empty"); break;
 				case 3 : if (PlayerPrefs.GetInt("MissionChina03") == 2) { animSprite.Play("Check"); } break;
 				case 6 : if (PlayerPrefs.GetInt("MissionChina06") == 2) { animSprite.Play("Check"); } break;

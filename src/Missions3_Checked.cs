@@ -24,8 +24,7 @@ public class Missions3_Checked : MonoBehaviour
 	{
 		if (GameControl.selectedStage == 0)
 		{
-			int num = (int)GameControl.missions[2];
-			switch (num)
+			switch (GameControl.missions[2])
 			{
 			case 0:
 				this.animSprite.Play("Empty");
@@ -178,8 +177,7 @@ public class Missions3_Checked : MonoBehaviour
 		}
 		else if (GameControl.selectedStage == 1)
 		{
-			int num = (int)GameControl.missions[2];
-			switch (num)
+			switch (GameControl.missions[2])
 			{
 			case 0:
 				this.animSprite.Play("Check_Empty");

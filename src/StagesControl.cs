@@ -128,19 +128,19 @@ public class StagesControl : MonoBehaviour {
 
 			GameControl.obstaclesCoins.Clear ();
 			for (int i = 0; i < 3; i++) {
-				if((float) GameControl.obstacles[i] == -obstaclesPosition) {
-					if((float) GameControl.obstacles[i+1] == 0) {
+				if(GameControl.obstacles[i] == -obstaclesPosition) {
+					if(GameControl.obstacles[i+1] == 0) {
 						GameControl.obstaclesCoins.Add (obstaclesPosition);
 					}
-					if((float) GameControl.obstacles[i+1] == obstaclesPosition) {
+					if(GameControl.obstacles[i+1] == obstaclesPosition) {
 						GameControl.obstaclesCoins.Add (0f);
 					}
 				}
-				else if((float) GameControl.obstacles[i] == 0) {
-					if((float) GameControl.obstacles[i+1] == -obstaclesPosition) {
+				else if(GameControl.obstacles[i] == 0) {
+					if(GameControl.obstacles[i+1] == -obstaclesPosition) {
 						GameControl.obstaclesCoins.Add (obstaclesPosition);
 					}
-					if((float) GameControl.obstacles[i+1] == 0) {
+					if(GameControl.obstacles[i+1] == 0) {
 						switch (Random.Range (0, 2)) {
 						case 0:
 							GameControl.obstaclesCoins.Add (-obstaclesPosition);
@@ -150,15 +150,15 @@ public class StagesControl : MonoBehaviour {
 							break;
 						}
 					}
-					if((float) GameControl.obstacles[i+1] == obstaclesPosition) {
+					if(GameControl.obstacles[i+1] == obstaclesPosition) {
 						GameControl.obstaclesCoins.Add (-obstaclesPosition);
 					}
 				}
-				else if((float) GameControl.obstacles[i] == obstaclesPosition) {
-					if((float) GameControl.obstacles[i+1] == 0) {
+				else if(GameControl.obstacles[i] == obstaclesPosition) {
+					if(GameControl.obstacles[i+1] == 0) {
 						GameControl.obstaclesCoins.Add (-obstaclesPosition);
 					}
-					if((float) GameControl.obstacles[i+1] == -obstaclesPosition) {
+					if(GameControl.obstacles[i+1] == -obstaclesPosition) {
 						GameControl.obstaclesCoins.Add (0f);
 					}
 				}
