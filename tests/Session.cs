@@ -14,6 +14,15 @@ public sealed class Session : IDisposable
 
 	public Session() { Host = new Host(output); }
 
+	/// <summary>The game's night mask follows the phone's clock (19:00 to 5:59): the tests' phone is in a time zone
+	/// where it is midday, so that a test gives the same result at any hour.</summary>
+	static Session()
+	{
+		int hours = 12 - DateTime.UtcNow.Hour;
+		Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (hours > 0 ? "-" : "+") + Math.Abs(hours));
+		TimeZoneInfo.ClearCachedData();
+	}
+
 	/// <summary>A value that earlier runs left in the prefs file.</summary>
 	public Session Seed(string key, int value)
 	{
