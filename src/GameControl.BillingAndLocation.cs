@@ -239,7 +239,7 @@ public partial class GameControl : MonoBehaviour {
 				latitude = Input.location.lastData.latitude;
 				longitude = Input.location.lastData.longitude;
 				if(PlayerPrefs.GetInt("LocationServicesGame") == 1 && latitude != 0 && longitude != 0 && Input.location.status == LocationServiceStatus.Running && Application.internetReachability != NetworkReachability.NotReachable) {
-						weatherLocationUrl = "http://www.weather-gateway.example/gps/proveedor1.php?lat=" + latitude.ToString(CultureInfo.InvariantCulture) + "&lon=" + longitude.ToString(CultureInfo.InvariantCulture) + "&token=" + token;
+						weatherLocationUrl = "https://www.weather-gateway.example/gps/proveedor1.php?lat=" + latitude.ToString(CultureInfo.InvariantCulture) + "&lon=" + longitude.ToString(CultureInfo.InvariantCulture) + "&token=" + token;
 						weatherLocationSite = new WWW(weatherLocationUrl);
 						yield return weatherLocationSite;
 						if (string.IsNullOrEmpty(weatherLocationSite.error) && weatherLocationSite.text != "error") {
@@ -260,7 +260,7 @@ public partial class GameControl : MonoBehaviour {
 	public static IEnumerator GameStickLocationServices(){
 		
 		if(PlayerPrefs.GetInt("LocationServicesGame") == 1){
-			string locationURL = "http://www.weather-gateway.example/gps/ip2location.php";
+			string locationURL = "https://www.weather-gateway.example/gps/ip2location.php";
 			WWW locationRequest = new WWW (locationURL);
 			yield return locationRequest; 
 			
@@ -271,7 +271,7 @@ public partial class GameControl : MonoBehaviour {
 					yield break;
 				}
 				
-				string weatherLocationUrl = "http://www.weather-gateway.example/gps/proveedor1.php?lat=" + split[0] + "&lon=" + split[1] + "&token=YOUR_WEATHER_TOKEN";
+				string weatherLocationUrl = "https://www.weather-gateway.example/gps/proveedor1.php?lat=" + split[0] + "&lon=" + split[1] + "&token=YOUR_WEATHER_TOKEN";
 				WWW weatherLocationSite = new WWW(weatherLocationUrl);
 				yield return weatherLocationSite; 
 				

@@ -141,7 +141,7 @@ public partial class GameControl : MonoBehaviour {
 		
 		for (int i=0; i<facebookFriendsAvailable; i++)
 		{
-			string url = "http://www.scores-server.example/score/getScores.php?facebook_id=" + facebookFriendId[i] + "&stage=" + databaseLeaderboard + "&token=" + ScoreServerToken ;
+			string url = "https://www.scores-server.example/score/getScores.php?facebook_id=" + facebookFriendId[i] + "&stage=" + databaseLeaderboard + "&token=" + ScoreServerToken ;
 			
 			WWW www = new WWW(url);
 			
@@ -209,7 +209,7 @@ public partial class GameControl : MonoBehaviour {
 	{
 		insertFacebookUserInDatabase = false;
 		
-		string urlForValidation = "http://www.scores-server.example/score/validateUser.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&token=" + ScoreServerToken ;
+		string urlForValidation = "https://www.scores-server.example/score/validateUser.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&token=" + ScoreServerToken ;
 		
 		WWW wwwForValidation = new WWW(urlForValidation);
 		
@@ -223,7 +223,7 @@ public partial class GameControl : MonoBehaviour {
 				Debug.Log("Facebook New User");
 				MainCamera.message += "Facebook New User / ";
 				
-				string urlToInsertUser = "http://www.scores-server.example/score/insertUser.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&token=" + ScoreServerToken ;
+				string urlToInsertUser = "https://www.scores-server.example/score/insertUser.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&token=" + ScoreServerToken ;
 				
 				WWW wwwToInsertUser = new WWW(urlToInsertUser);
 				
@@ -267,7 +267,7 @@ public partial class GameControl : MonoBehaviour {
 	IEnumerator UpdateScoresInDatabase()
 	{		
 		// ROYAL HIGH SCORE		
-		string urlToUpdateScores = "http://www.scores-server.example/score/updateScores.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&stage=royal&score=" + PlayerPrefs.GetInt("RoyalHighScore") + "&token=" + ScoreServerToken ;
+		string urlToUpdateScores = "https://www.scores-server.example/score/updateScores.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&stage=royal&score=" + PlayerPrefs.GetInt("RoyalHighScore") + "&token=" + ScoreServerToken ;
 		
 		Debug.Log(urlToUpdateScores.Replace(ScoreServerToken, "***"));
 		MainCamera.message += urlToUpdateScores.Replace(ScoreServerToken, "***") + " / ";
@@ -293,7 +293,7 @@ public partial class GameControl : MonoBehaviour {
 		}
 		
 		// CHINA HIGH SCORE		
-		string urlToUpdateChinaScores = "http://www.scores-server.example/score/updateScores.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&stage=dragons&score=" + PlayerPrefs.GetInt("ChinaHighScore") + "&token=" + ScoreServerToken ;
+		string urlToUpdateChinaScores = "https://www.scores-server.example/score/updateScores.php?facebook_id=" + PlayerPrefs.GetString("FacebookUserId") + "&stage=dragons&score=" + PlayerPrefs.GetInt("ChinaHighScore") + "&token=" + ScoreServerToken ;
 		
 		Debug.Log(urlToUpdateChinaScores.Replace(ScoreServerToken, "***"));
 		MainCamera.message += urlToUpdateChinaScores.Replace(ScoreServerToken, "***") + " / ";

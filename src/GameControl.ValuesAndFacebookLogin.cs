@@ -1173,14 +1173,14 @@ public partial class GameControl : MonoBehaviour {
 		if( HasFacebookPublishActions && HasFacebookPublishPermission ){
 
 			// To get the token
-			string tokenUrl = "http://www.game-scores.example/facebook/request_app_token.php";
+			string tokenUrl = "https://www.game-scores.example/facebook/request_app_token.php";
 			WWW tokenRequest = new WWW(tokenUrl);
 
 			StartCoroutine(PostScoreToFacebookWaitForRequest(tokenRequest, score));
 
 
 			// To post score on database
-			string scoreUrl = "http://www.game-scores.example/score/updateScores.php?facebook_id=" + facebookUserId + "&stage=" + leaderboard + "&score=" + score
+			string scoreUrl = "https://www.game-scores.example/score/updateScores.php?facebook_id=" + facebookUserId + "&stage=" + leaderboard + "&score=" + score
 				+ "&token=YOUR_DATABASE_TOKEN";
 
 			WWW scoreRequest = new WWW(scoreUrl);

@@ -56,6 +56,7 @@ public class FacebookTests : IClassFixture<ServersFixture>
 		Assert.Equal("newUser", Get("score/validateUser.php?facebook_id=7003"));
 		string printed = first.Type("tap Menu/Home/Buttons/Extras/ExtrasButton", "wait 1", "tap Extras/Facebook/Button", "wait 2");
 		Assert.Contains("Facebook New User", printed);
+		Assert.Contains("https://www.scores-server.example/score/updateScores.php?facebook_id=7003&stage=royal&score=900&token=***", printed);
 		Assert.Equal("activeUser", Get("score/validateUser.php?facebook_id=7003"));
 		Assert.Equal("900", Get("score/getScores.php?facebook_id=7003&stage=royal"));
 		Assert.Equal("300", Get("score/getScores.php?facebook_id=7003&stage=dragons"));
