@@ -41,12 +41,11 @@ public class Framerate : MonoBehaviour {
 	
 		if (timeleft <= 0.0) {
 		
+			frameRate = accum / frames;
 			timeleft = updateInterval;
 			accum = 0;
 			frames = 0;
 		}
-    
-	frameRate = accum / frames;
 
 	// A rate of 60 gives 0.5, and a rate of 30 gives 1.0.
 	frameRateUpdated = 1.5f - (frameRate / 60);
