@@ -20,6 +20,8 @@ public partial class GameControl : MonoBehaviour {
 		buttonSoundFxOnOff = PlayerPrefs.GetInt("SoundFx");
 		controlTypeSelection = PlayerPrefs.GetInt("ControlTypeSelection");
 
+		selectedStage = PlayerPrefs.GetInt("SelectedStage");
+
 		// load Stage back objects
 		if(selectedStage == 0){
 			
@@ -72,7 +74,6 @@ public partial class GameControl : MonoBehaviour {
 		priceCount = PlayerPrefs.GetInt("ItemPriceCount");
 		multiplier = PlayerPrefs.GetInt("Multiplier");
 
-		selectedStage = PlayerPrefs.GetInt("SelectedStage");
 		totalCoins = PlayerPrefs.GetInt("TotalCoins");
 
 		if(selectedStage == 0){
