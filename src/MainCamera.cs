@@ -39,6 +39,9 @@ public class MainCamera : MonoBehaviour {
 	
 	float weatherLoadingMaxTime=4.0f;
 	
+	// the scene's own (day) background, for clear and windy weather
+	Color dayCameraColor;
+	
 	private static string rateTitle;
 	private static string rateMessage;
 	public static string message;
@@ -59,6 +62,7 @@ public class MainCamera : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		mainCamera=transform;
+		dayCameraColor=camera.backgroundColor;
 		
 		weatherLoadingLastUpdate=	Time.time;
 		timeSinceStart=Time.time;
@@ -277,6 +281,9 @@ public class MainCamera : MonoBehaviour {
 			}
 			else if (GameControl.updateCameraColor==true && GameControl.weatherNightMaskActive==false){
 				
+				if(GameControl.weatherType==0 || GameControl.weatherType==5){
+					camera.backgroundColor=dayCameraColor;
+				}
 				if(GameControl.weatherType==1){
 					camera.backgroundColor=GameControl.weatherSnowCameraColor;
 				}
