@@ -172,6 +172,13 @@ public class StatsControl : MonoBehaviour
 			statsPosition = -4;
 			StatsArea.position = new Vector3(0,statsPosition,StatsArea.position.z);
 		}
+		
+		else if (GameControl.deviceVersion == 3)
+		{
+			statsDistance = 0.02f;
+			statsPosition = -8;
+			StatsArea.position = new Vector3(0,statsPosition,StatsArea.position.z);
+		}
 	}
 	
 	/// <summary>
