@@ -252,9 +252,11 @@ public class Player_Controler : MonoBehaviour {
 		if(GameControl.gameStart && !GameControl.gamePaused && !GameControl.gameFinished && PlayerPrefs.GetInt("MissionChina19") == 1 && GameControl.selectedStage == 1) {
 			if(John.position.x >= gameLimits) {
 				johnSideHold += Time.time - johnSideHoldLastUpdate;
+				johnSideHoldLastUpdate = Time.time;
 			}
 			else if(John.position.x <= -gameLimits) {
 				johnSideHold += Time.time - johnSideHoldLastUpdate;
+				johnSideHoldLastUpdate = Time.time;
 			}
 			else {
 				johnSideHoldLastUpdate = Time.time;
@@ -788,7 +790,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeSweetUse", PlayerPrefs.GetFloat("LifeTimeSweetUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeSweetUse", PlayerPrefs.GetFloat("LifeTimeSweetUse") + Time.deltaTime);
 		            }
 		        }
 		        
@@ -851,7 +853,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeCannonUse", PlayerPrefs.GetFloat("LifeTimeCannonUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeCannonUse", PlayerPrefs.GetFloat("LifeTimeCannonUse") + Time.deltaTime);
 		            }
 		        }
 		        
@@ -904,7 +906,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeLuckyUse", PlayerPrefs.GetFloat("LifeTimeLuckyUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeLuckyUse", PlayerPrefs.GetFloat("LifeTimeLuckyUse") + Time.deltaTime);
 		            }
 		        }
 		        
@@ -953,7 +955,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeSuperUse", PlayerPrefs.GetFloat("LifeTimeSuperUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeSuperUse", PlayerPrefs.GetFloat("LifeTimeSuperUse") + Time.deltaTime);
 		            }
 		        }
 		        
@@ -1012,7 +1014,7 @@ public class Player_Controler : MonoBehaviour {
 		            }
 		            else {
 		                // Achievements RestRequest
-		                PlayerPrefs.SetFloat("LifeTimeMagnetUse", PlayerPrefs.GetFloat("LifeTimeMagnetUse") + Time.time - GameControl.powerUpLastUpdate);
+		                PlayerPrefs.SetFloat("LifeTimeMagnetUse", PlayerPrefs.GetFloat("LifeTimeMagnetUse") + Time.deltaTime);
 		            }
 		        }
 		    }

@@ -140,10 +140,24 @@ public class GameOverTests
 		Assert.Equal(GameControl.missionRoyal04, Engine.ComponentOf<tk2dTextMesh>(Engine.FindByPath("Menu/SelectStage/Missions/Mission1")).Shown);
 
 		// the avoided-dragons mission counts no dragon at a Dragon's Temple run's start
-		using Session temple = new Session().Seed("StoryChina", 1).Seed("UnlockChina", 2).Seed("MissionChina12", 1).Start("--seed", "1");
-		temple.Type("wait 6", "tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "drag Menu/SelectStage/DragonsTemplePostal -300 0", "wait 1",
+		using Session temple = new Session().Seed("StoryChina", 1).Seed("UnlockChina", 2).Seed("MissionChina12", 1).Seed("MissionChina19", 1).Start("--seed", "1");
+		temple.Type("wait 6");
+		foreach (string button in new[] { "Menu/Home/Buttons/Options/OptionsButton", "Options/ControlType/Button", "Options/ControlType/ButtonTilt", "Menu/Home/Buttons/Options/OptionsButton" })
+			temple.Type("tap " + button, "wait 1");
+		temple.Type("tap Menu/Home/Buttons/Play/PlayButton", "wait 1", "drag Menu/SelectStage/DragonsTemplePostal -300 0", "wait 1",
 			"tap Menu/SelectStage/DragonsTemplePostal/ButtonPlay", "wait 6");
 		Assert.Equal(0, PlayerPrefs.GetInt("SkipDragonsCount"));
+
+		// the hold-at-a-side mission counts each frame John is at a side (1.6 from the middle on this screen) once
+		temple.Type("tilt 1", "wait 1");
+		float held = Player_Controler.johnSideHold, atSide = 0;
+		for (int i = 0; i < 90; i++)
+		{
+			temple.Type("wait 0.0333");
+			if (Math.Abs(Engine.FindByPath("John").transform.position.x) >= 1.6f) atSide += Time.deltaTime;
+		}
+		Assert.True(atSide > 0.3f);
+		Assert.Equal(atSide, Player_Controler.johnSideHold - held, 2);
 	}
 
 	[Fact]

@@ -337,7 +337,7 @@ public class RunTests
 		Until(s, () => GameControl.powerUpSweet, 1);
 		Until(s, () => !GameControl.powerUpSweet, 8);
 		float first = PlayerPrefs.GetFloat("LifeTimeSweetUse");
-		Assert.True(first > 5);
+		Assert.InRange(first, 5, 7);
 		s.Type("wait 1");
 		TakeBubble(s);
 		Until(s, () => GameControl.powerUpSweet, 1);
