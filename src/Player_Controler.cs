@@ -252,15 +252,11 @@ public class Player_Controler : MonoBehaviour {
 		if(GameControl.gameStart && !GameControl.gamePaused && !GameControl.gameFinished && PlayerPrefs.GetInt("MissionChina19") == 1 && GameControl.selectedStage == 1) {
 			if(John.position.x >= gameLimits) {
 				johnSideHold += Time.time - johnSideHoldLastUpdate;
-				johnSideHoldLastUpdate = Time.time;
 			}
 			else if(John.position.x <= -gameLimits) {
 				johnSideHold += Time.time - johnSideHoldLastUpdate;
-				johnSideHoldLastUpdate = Time.time;
 			}
-			else {
-				johnSideHoldLastUpdate = Time.time;
-			}
+			johnSideHoldLastUpdate = Time.time;
 		}
 
 		// Keyboard
